@@ -1,0 +1,52 @@
+namespace CANBus
+{
+	/// <summary>
+	/// Flag values are single bits, so combine them with | and test them with &amp;.
+	/// </summary>
+	public enum eDATA_STATUS_BITFIELD_1
+	{
+		/// <summary>
+		/// Members are listed out of numeric order; read each explicit value, not its position.
+		/// </summary>
+		SPY_STATUS_XTD_FRAME = 4,
+		SPY_STATUS_GLOBAL_ERR = 1,
+		/// <summary>
+		/// This member has no value of its own and takes the previous value plus one, 2.
+		/// </summary>
+		SPY_STATUS_TX_MSG,
+		SPY_STATUS_REMOTE_FRAME = 8,
+		SPY_STATUS_CRC_ERROR = 16,
+		SPY_STATUS_CAN_ERROR_PASSIVE = 32,
+		SPY_STATUS_LOST_ARBITRATION = 128,
+		SPY_STATUS_INCOMPLETE_FRAME = 64,
+		SPY_STATUS_UNDEFINED_ERROR = 256,
+		SPY_STATUS_CAN_ERROR_WARNING = 1024,
+		SPY_STATUS_BUS_SHORTED_PLUS = 2048,
+		SPY_STATUS_BUS_SHORTED_GND = 4096,
+		/// <summary>
+		/// CAN_BUS_OFF is 512, between UNDEFINED_ERROR (256) and CAN_ERROR_WARNING (1024).
+		/// </summary>
+		SPY_STATUS_CAN_BUS_OFF = 512,
+		SPY_STATUS_CHECKSUM_ERROR = 8192,
+		SPY_STATUS_BAD_MESSAGE_BIT_TIME_ERROR = 16384,
+		SPY_STATUS_IFR_DATA = 32768,
+		SPY_STATUS_HARDWARE_COMM_ERROR = 65536,
+		SPY_STATUS_EXPECTED_LEN_ERROR = 131072,
+		SPY_STATUS_INCOMING_NO_MATCH = 262144,
+		SPY_STATUS_BREAK = 524288,
+		SPY_STATUS_AVSI_REC_OVERFLOW = 0x100000,
+		SPY_STATUS_TEST_TRIGGER = 0x200000,
+		SPY_STATUS_AUDIO_COMMENT = 0x400000,
+		SPY_STATUS_GPS_DATA = 0x800000,
+		SPY_STATUS_ANALOG_DIGITAL_INPUT = 0x1000000,
+		SPY_STATUS_TEXT_COMMENT = 33554432,
+		SPY_STATUS_NETWORK_MESSAGE_TYPE = 67108864,
+		SPY_STATUS_VSI_TX_UNDERRUN = 134217728,
+		SPY_STATUS_VSI_IFR_CRC_Bit = 268435456,
+		SPY_STATUS_INIT_MESSAGE = 536870912,
+		/// <summary>
+		/// 1073741824 is bit 30, the highest bit used here; bit 31 would not fit a positive int.
+		/// </summary>
+		SPY_STATUS_HIGH_SPEED_MESSAGE = 1073741824
+	}
+}
