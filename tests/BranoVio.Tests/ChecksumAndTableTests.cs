@@ -1,0 +1,40 @@
+using BranoVio;
+using Xunit;
+
+namespace BranoVio.Tests
+{
+    public class ChecksumAndTableTests
+    {
+        // CRC-8 with polynomial 0x1D, initial value 0xFF and final XOR 0xFF over the two low bytes of
+        // the CAN id followed by the data bytes: the published check value for "123456789" is 0x4B.
+        [Fact]
+        public void Crc8_HashesIdLowBytesThenInclusiveDataRange()
+        {
+            uint id = 0x3231; // '1' then '2'
+            byte[] data = { 0xAA, (byte)'3', (byte)'4', (byte)'5', (byte)'6', (byte)'7', (byte)'8', (byte)'9' };
+            Assert.Equal(0x4B, CRC8.Crc8_ComputeCrc(id, data, 1, 7));
+            // The upper 16 bits of the id do not take part.
+            Assert.Equal(0x4B, CRC8.Crc8_ComputeCrc(0xABCD3231, data, 1, 7));
+            // end < start hashes the id alone.
+            Assert.NotEqual(CRC8.Crc8_ComputeCrc(id, data, 1, 7), CRC8.Crc8_ComputeCrc(id, data, 1, 0));
+        }
+
+        [Fact]
+        public void LookupTable_InterpolatesBetweenNeighbours()
+        {
+            var v = PClassEMS.EST_SO_P_U16_V_TABLE_NCM;
+            var soc = PClassEMS.EST_SO_P_U16_SOC_TABLE_NCM;
+            Assert.Equal(12, PClassEMS.Lookup_table(3500, ref v, ref soc, (ushort)v.Length));
+            Assert.Equal(10, PClassEMS.Lookup_table(3483, ref v, ref soc, (ushort)v.Length));
+        }
+
+        [Fact]
+        public void LookupTable_OutsideTheTableGivesNoValue()
+        {
+            var v = PClassEMS.EST_SO_P_U16_V_TABLE_NCM;
+            var soc = PClassEMS.EST_SO_P_U16_SOC_TABLE_NCM;
+            Assert.Equal(65535, PClassEMS.Lookup_table(3400, ref v, ref soc, (ushort)v.Length));
+            Assert.Equal(65535, PClassEMS.Lookup_table(4300, ref v, ref soc, (ushort)v.Length));
+        }
+    }
+}
