@@ -10,7 +10,6 @@ using System.Resources;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using BranoVio.Model;
-using BranoVio.Common;
 using DevExpress.XtraCharts;
 
 namespace BranoVio

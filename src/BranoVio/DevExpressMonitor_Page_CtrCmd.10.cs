@@ -5,11 +5,8 @@ using System.Linq;
 
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using TcpFramework;
-using NetFrameWorkForm;
 
 using System.Threading;
-using NetWorkProgram;
 
 using Timer = System.Windows.Forms.Timer;
 using System.Net.Sockets;
@@ -21,8 +18,6 @@ using AnalysisAgreeMent.Model.XCP;
 using XcpDll.Model.XCP;
 using GalviZo;
 using XcpDll;
-using NetWorkProgram.LogMessageClass;
-using DataStruct.AboutDataBase;
 
 namespace BranoVio
 {
@@ -109,7 +104,7 @@ namespace BranoVio
                                             Child_X.Name = CaliMoudle_X.name + "[" + j + "]";
                                             Child_X.Length = GetDataType(CaliMoudle_X.recordLayout);
                                             Child_X.Sign = GetDataSign(CaliMoudle_X.recordLayout);
-                                            Child_X.Address = (Convert.ToUInt32(CaliMoudle_X.address, 16) + (Value.Length * j)).ToString("X2"); ;
+                                            Child_X.Address = (Convert.ToUInt32(CaliMoudle_X.address, 16) + (Child_X.Length * j)).ToString("X2"); ;
                                             Child_X.Dim = CaliMoudle_X.dim;
                                             // The first conversion method with a matching name
                                             // supplies the unit, factor and offset. If none
@@ -146,7 +141,7 @@ namespace BranoVio
                                             Child_Y.Name = CaliMoudle_Y.name + "[" + j + "]";
                                             Child_Y.Length = GetDataType(CaliMoudle_Y.recordLayout);
                                             Child_Y.Sign = GetDataSign(CaliMoudle_Y.recordLayout);
-                                            Child_Y.Address = (Convert.ToUInt32(CaliMoudle_Y.address, 16) + (Value.Length * j)).ToString("X2"); ;
+                                            Child_Y.Address = (Convert.ToUInt32(CaliMoudle_Y.address, 16) + (Child_Y.Length * j)).ToString("X2"); ;
                                             Child_Y.Dim = CaliMoudle_Y.dim;
                                             for (int k = 0; k < CaliA2LDatas.MetholdData.Count; k++)
                                             {
@@ -292,7 +287,7 @@ namespace BranoVio
         /// </summary>
         private void tbLookup_TextChanged_1(object sender, EventArgs e)
         {
-            if (textBox6.Text == "")
+            if (textBox6.Text == "" || tbLookup.Text == "")
             {
                 return;
             }

@@ -1,4 +1,3 @@
-using BranoVio.MasterTask;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -11,8 +10,6 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Schema;
-using TcpFramework.threadImpl;
-using ALDETOR_Evo_UpperComputer.common;
 using System.Data.SQLite;
 using XcpDll.Xcp;
 

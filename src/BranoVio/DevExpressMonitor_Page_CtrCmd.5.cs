@@ -11,7 +11,6 @@ using ZedGraph;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DBUtility;
 using System.IO;
 using CANBus;
 using AnalysisAgreeMent;
@@ -421,11 +420,11 @@ namespace BranoVio
                 ///读取字节顺序
                 if (CaliA2LDatas.PropertyData[0].byteOrder == ByteOrder.ByteOrder_MSB_LAST)
                 {
-                    this.byte_order_msb = "BYTE_ORDER_MSB_MOTO";
+                    this.byte_order_msb = "BYTE_ORDER_MSB_INTEL";
                 }
                 if (CaliA2LDatas.PropertyData[0].byteOrder == ByteOrder.ByteOrder_MSB_FIRST)
                 {
-                    this.byte_order_msb = "BYTE_ORDER_MSB_INTEL";
+                    this.byte_order_msb = "BYTE_ORDER_MSB_MOTO";
                 }   
                 // If no characteristics were read, the name list is left uncleared and the load is
                 // abandoned.

@@ -8,7 +8,6 @@ using DevExpress.XtraSplashScreen;
 using System.Threading;
 using Excel = Microsoft.Office.Interop.Excel; //excel文件
 using System.Timers;
-using ESSSoft.View;
 using GalviZo;
 using BranoVio;
 
@@ -18,6 +17,7 @@ namespace BranoVio
     {      
         private void CB_ExcelName_SelectedValueChanged(object sender, EventArgs e)
         {
+            GalviZo.FormPublicValue.CB_ExcelNameSelect = CB_ExcelName.SelectedIndex;
             try
             {
                 tabControl8.SelectedIndex = 1;
@@ -150,11 +150,9 @@ namespace BranoVio
                                             excelValue_X.Name = characteristic_X.name + "[" + k + "]";
                                             excelValue_X.Length = GetDataType(characteristic_X.recordLayout);
                                             excelValue_X.Sign = GetDataSign(characteristic_X.recordLayout);
-                                            // The step here is the parent's Length
-                                            // (excelValue.Length), not the axis's own Length. Axis
-                                            // addresses are only right when both have the same
-                                            // element size.
-                                            excelValue_X.Address = (Convert.ToUInt32(characteristic_X.address, 16) + excelValue.Length * k).ToString("X2");
+                                            // Axis point k sits at the axis base plus the axis's own
+                                            // element size times k.
+                                            excelValue_X.Address = (Convert.ToUInt32(characteristic_X.address, 16) + excelValue_X.Length * k).ToString("X2");
                                             excelValue_X.Dim = characteristic_X.dim;
                                             if (k == 0)
                                             {
@@ -188,9 +186,7 @@ namespace BranoVio
                                             excelValue_Y.Name = characteristic_Y.name + "[" + k + "]";
                                             excelValue_Y.Length = GetDataType(characteristic_Y.recordLayout);
                                             excelValue_Y.Sign = GetDataSign(characteristic_Y.recordLayout);
-                                            // The step uses the parent's Length here too, the same
-                                            // as the X axis above.
-                                            excelValue_Y.Address = (Convert.ToUInt32(characteristic_Y.address, 16) + excelValue.Length * k).ToString("X2");
+                                            excelValue_Y.Address = (Convert.ToUInt32(characteristic_Y.address, 16) + excelValue_Y.Length * k).ToString("X2");
                                             excelValue_Y.Dim = characteristic_Y.dim;
                                             if (k == 0)
                                             {

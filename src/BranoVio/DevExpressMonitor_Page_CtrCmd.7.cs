@@ -4,7 +4,6 @@ using System.Management;
 using System.Resources;
 
 
-using LicAPI;
 using Microsoft.Win32;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
@@ -146,8 +145,9 @@ namespace BranoVio
 
                 Data[0] = 0XF0;
                 Data[1] = System.Convert.ToByte(EV.Length);
-                // Big-endian value in bytes 2..5. Example: 3650 gives 00 00 0E 42. Data[1] carries
-                // EV.Length, but all four bytes are filled whatever the length.
+                // Big-endian value in bytes 2..5, moved up so its EV.Length bytes come first.
+                // Example: 3650 gives 00 00 0E 42 for Length 4 and 0E 42 00 00 for Length 2.
+                Cal_Value <<= 8 * (4 - EV.Length);
                 Data[5] = (byte)(Cal_Value & 0x000000ff);
                 Data[4] = (byte)((Cal_Value >> 8) & 0x000000ff);
                 Data[3] = (byte)((Cal_Value >> 16) & 0x000000ff);

@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraSplashScreen;
-using LanguageManage;
-using LicAPI;
 using log4net;
 using System;
 using System.Data.SQLite;
@@ -13,11 +11,7 @@ using System.Management;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using TcpFramework;
-using WCF_Client_Server;
-using Xcp_Demo;
 using XcpDll;
-using XcpProj;
 
 namespace BranoVio
 {
@@ -230,10 +224,10 @@ namespace BranoVio
                                         // Length must be a number from 0 to 255. Anything larger
                                         // makes Convert.ToByte throw OverflowException, which ends
                                         // this thread.
-                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListExcelValue[index].Length);
+                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListExcelValue[index].Child_List_X[index3].Length);
                                         // Address is hex text. For example, "12345678" becomes
                                         // 0x12345678, and non-hex text throws FormatException.
-                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListExcelValue[index].Address, 16);
+                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListExcelValue[index].Child_List_X[index3].Address, 16);
                                         // Motorola order puts the most significant byte first.
                                         // Address 0x12345678 gives Data[4..7] = 12 34 56 78.
                                         XCP_M_Command[7] = (byte)(num & 0xFF);
@@ -261,8 +255,8 @@ namespace BranoVio
                                         string text = "小端";
                                         XCP_M_Command = new byte[8];
                                         XCP_M_Command[0] = 0xf4;
-                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListExcelValue[index].Length);
-                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListExcelValue[index].Address, 16);
+                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListExcelValue[index].Child_List_X[index3].Length);
+                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListExcelValue[index].Child_List_X[index3].Address, 16);
                                         // Intel order puts the least significant byte first.
                                         // Address 0x12345678 gives Data[4..7] = 78 56 34 12.
                                         XCP_M_Command[4] = (byte)(num & 0xFF);
@@ -338,8 +332,8 @@ namespace BranoVio
                                         string text = "大端";
                                         XCP_M_Command = new byte[8];
                                         XCP_M_Command[0] = 0xf4;
-                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListExcelValue[index].Length);
-                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListExcelValue[index].Address, 16);
+                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListExcelValue[index].Child_List_Y[index3].Length);
+                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListExcelValue[index].Child_List_Y[index3].Address, 16);
                                         XCP_M_Command[7] = (byte)(num & 0xFF);
                                         XCP_M_Command[6] = (byte)((num >> 8) & 0xFF);
                                         XCP_M_Command[5] = (byte)((num >> 16) & 0xFF);
@@ -365,8 +359,8 @@ namespace BranoVio
                                         string text = "小端";
                                         XCP_M_Command = new byte[8];
                                         XCP_M_Command[0] = 0xf4;
-                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListExcelValue[index].Length);
-                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListExcelValue[index].Address, 16);
+                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListExcelValue[index].Child_List_Y[index3].Length);
+                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListExcelValue[index].Child_List_Y[index3].Address, 16);
                                         XCP_M_Command[4] = (byte)(num & 0xFF);
                                         XCP_M_Command[5] = (byte)((num >> 8) & 0xFF);
                                         XCP_M_Command[6] = (byte)((num >> 16) & 0xFF);
@@ -568,8 +562,8 @@ namespace BranoVio
                                         string text = "大端";
                                         XCP_M_Command = new byte[8];
                                         XCP_M_Command[0] = 0xf4;
-                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Length);
-                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Address, 16);
+                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Child_List_X[index3].Length);
+                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Child_List_X[index3].Address, 16);
                                         XCP_M_Command[7] = (byte)(num & 0xFF);
                                         XCP_M_Command[6] = (byte)((num >> 8) & 0xFF);
                                         XCP_M_Command[5] = (byte)((num >> 16) & 0xFF);
@@ -595,8 +589,8 @@ namespace BranoVio
                                         string text = "小端";
                                         XCP_M_Command = new byte[8];
                                         XCP_M_Command[0] = 0xf4;
-                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Length);
-                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Address, 16);
+                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Child_List_X[index3].Length);
+                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Child_List_X[index3].Address, 16);
                                         XCP_M_Command[4] = (byte)(num & 0xFF);
                                         XCP_M_Command[5] = (byte)((num >> 8) & 0xFF);
                                         XCP_M_Command[6] = (byte)((num >> 16) & 0xFF);
@@ -661,8 +655,8 @@ namespace BranoVio
                                         string text = "大端";
                                         XCP_M_Command = new byte[8];
                                         XCP_M_Command[0] = 0xf4;
-                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Length);
-                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Address, 16);
+                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Child_List_Y[index3].Length);
+                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Child_List_Y[index3].Address, 16);
                                         XCP_M_Command[7] = (byte)(num & 0xFF);
                                         XCP_M_Command[6] = (byte)((num >> 8) & 0xFF);
                                         XCP_M_Command[5] = (byte)((num >> 16) & 0xFF);
@@ -688,8 +682,8 @@ namespace BranoVio
                                         string text = "小端";
                                         XCP_M_Command = new byte[8];
                                         XCP_M_Command[0] = 0xf4;
-                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Length);
-                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Address, 16);
+                                        XCP_M_Command[1] = Convert.ToByte(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Child_List_Y[index3].Length);
+                                        UInt32 num = Convert.ToUInt32(GalviZo.FormPublicValue.ListChooseXCP_Value[index].Child_List_Y[index3].Address, 16);
                                         XCP_M_Command[4] = (byte)(num & 0xFF);
                                         XCP_M_Command[5] = (byte)((num >> 8) & 0xFF);
                                         XCP_M_Command[6] = (byte)((num >> 16) & 0xFF);

@@ -359,7 +359,7 @@ namespace BranoVio
                 {
                     PClassMCAN_MBMS.XCP_Save_ASC_Address = sfd.FileName.ToString();
                     bt_Save_ASC.Text = "Close record ASC";
-                    PClassMCAN_MBMS.bt_save_asc = bt_Save_ASC.Text;
+                    PClassMCAN_MBMS.bt_save_asc = "关闭记录ASC数据";
                     PClassMCAN_MBMS.Save_XCP_ASC_Flag = true;
                     XCP_ASC_BufCount = 0;
 
@@ -375,7 +375,7 @@ namespace BranoVio
             else
             {
                 bt_Save_ASC.Text = "Record ASC";
-                PClassMCAN_MBMS.bt_save_asc = bt_Save_ASC.Text;
+                PClassMCAN_MBMS.bt_save_asc = "开启记录ASC数据";
 
                 // The flag is cleared before the writer thread starts, so no new lines are added
                 // to the buffer while it is being flushed.

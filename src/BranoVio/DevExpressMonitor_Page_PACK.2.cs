@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ESRP_AldetorEss;
 
 namespace BranoVio
 {

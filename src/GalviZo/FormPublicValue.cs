@@ -35,6 +35,11 @@ namespace GalviZo
         public static UInt32 XCP_TXID = 0;
         public static UInt32 XCP_RXID = 0;
 
+        /// <summary>
+        /// Index of the parameter file chosen in the control page's CB_ExcelName, -1 for none.
+        /// </summary>
+        public static int CB_ExcelNameSelect = -1;
+
         public static bool ArrayIsOpen = false;
         public static bool Open_Excel_Array = false;
 
