@@ -373,7 +373,7 @@ namespace BranoVio
                 {
                     // Each record is read at rubuffer plus i times the struct size, so the i-th of
                     // res records is copied into rbuf[i].
-                    VCI_CAN_OBJ sobj = (VCI_CAN_OBJ)Marshal.PtrToStructure((IntPtr)((UInt32)(int)rubuffer + i * Marshal.SizeOf(typeof(VCI_CAN_OBJ))), typeof(VCI_CAN_OBJ));
+                    VCI_CAN_OBJ sobj = (VCI_CAN_OBJ)Marshal.PtrToStructure((IntPtr)((long)rubuffer + i * Marshal.SizeOf(typeof(VCI_CAN_OBJ))), typeof(VCI_CAN_OBJ));
                     rbuf[i].Data = new byte[8];
                     rbuf[i].ID = sobj.ID;
                     rbuf[i].TimeStamp = sobj.TimeStamp;

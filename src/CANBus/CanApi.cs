@@ -87,7 +87,7 @@ namespace CANBus
                     return 1;
 
                 case "VALUECAN":
-                    ValueCan.NeoDevice Device = new ValueCan.NeoDevice();
+                    NeoDevice Device = new NeoDevice();
                     Byte[] SettingsArr = new Byte[64];
                     // This is passed by ref, so the driver can change how many devices it reports.
                     int numDevices = 1;
@@ -195,7 +195,7 @@ namespace CANBus
                     case "VALUECAN":
                         int msgCount = 0;
                         int numErrors = 0;
-                        int EMsgCount = 0;
+                        int[] ErrorMsgs = new int[600];
                         uint timeOut = 1000;
                         // Waits up to 1000 ms for frames before reading them.
                         ValueCan.icsneoWaitForRxMessagesWithTimeOut(ValueCan.hObject, timeOut);
@@ -203,7 +203,7 @@ namespace CANBus
                         // count is tested.
                         if ((ValueCan.icsneoGetMessages(ValueCan.hObject, ref _RevMessages[0], ref msgCount, ref numErrors) == 0) | (msgCount == 0))
                         {
-                            ValueCan.icsneoGetErrorMessages(ValueCan.hObject, ref EMsgCount, ref numErrors);
+                            ValueCan.icsneoGetErrorMessages(ValueCan.hObject, ErrorMsgs, ref numErrors);
                         }
                         revFrames = new Can_Frame.FrameInfo[msgCount];
                         for (int i = 0; i < msgCount; i++)
@@ -270,9 +270,6 @@ namespace CANBus
                     case ZLG2EU_Name:
                         uint msgCount2=0;
                         can_frame[] messages = Zlg2EU.Receive_Message(ref msgCount2,(byte)ZLGCAN.CanIndex);
-                        // The count comes from the returned array's length, overriding the ref
-                        // value.
-                        msgCount2 = (uint)messages.Length;
                         if (msgCount2 < 0xFFFFFFFF)
                         {
                             revFrames = new Can_Frame.FrameInfo[msgCount2];
