@@ -29,7 +29,7 @@ namespace BranoVio
             //初始化所有成员变量
             QueryPerformanceCounter(out mcyStarted);
             QueryPerformanceCounter(out mcyStopped);
-            mcyOverhead = mcyStarted - mcyStopped;
+            mcyOverhead = mcyStopped - mcyStarted;
         }
 
         public void StartTimer()

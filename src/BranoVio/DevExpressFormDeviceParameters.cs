@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using static ParClassMCAN.PClassMCAN;
+using static BranoVio.PClassMCAN;
 
 namespace BranoVio
 {

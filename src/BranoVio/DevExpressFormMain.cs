@@ -1,7 +1,4 @@
 using ALDETOR_BMx_Monitor_RS485__TORTAVIA_;
-using BranoVio.DEFFormEMS.ContinueTestEMS;
-using BranoVio.DEFFormEMS.ManualTestEMS;
-using BranoVio.DEFFormEMS.SingleTestEMS;
 using BranoVio.Helper;
 using DevExpress.XtraNavBar;
 using System;
@@ -367,7 +364,7 @@ namespace BranoVio
                 {
                     gClassCANSetup.DeviceType = "ValueCan";
                     CANBus.ValueCan.CanIndex = 1;
-                    gClassCANSetup.DeviceChannel = CANBus.ZLGCAN.CanIndex;
+                    gClassCANSetup.DeviceChannel = CANBus.ValueCan.CanIndex;
                 }
                 DataBase.CloseDBConnect();
             }
@@ -375,7 +372,7 @@ namespace BranoVio
             {
                 // On failure, the CAN settings keep their previous values and the start continues
                 // from there.
-                MessageBox.Show(ex.Message + "r/n/" + DBSource_config);
+                MessageBox.Show(ex.Message + "\r\n" + DBSource_config);
             }
         }
 

@@ -27,6 +27,7 @@ namespace BranoVio
         public static int CscTempNum_Set = 31;
         public static int MbmuNum;
         public static int UPSNum;
+        public const int SBMUBalanceCSCNum = 16;   //每个SBMU的CSC数量(上限), 主界面按项目配置重新分配
 
         //控制/状态/向上层发送刷新数据
         public static bool SendDataThreadBoControl = false;

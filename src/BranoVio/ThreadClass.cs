@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using BranoVio.Helper;
 using BranoVio.Model;
 using BranoVio.PublicValue;
-using UDS;
 using ZedGraph;
 
 namespace BranoVio
@@ -235,7 +234,7 @@ namespace BranoVio
             PC2MBMU_DIAG[0].ExternFlag = 1;
             PC2MBMU_DIAG[0].SendType = 0;             //00：表示正常发送     01表示单次发送       02表示自发自收     03相当于正常模式
             PC2MBMU_DIAG[0].DataLen = 8;
-            PC2SBMU_DIAG[0].ID = 0x1101AAEE;
+            PC2MBMU_DIAG[0].ID = 0x1101AAEE;
         }
 
 
@@ -1846,10 +1845,8 @@ namespace BranoVio
                     //---------------------删除超期文件---------------------------
                     clearStorage();
                     //---------------------end---------------------------
-                    string FileName = PClassAll.FileName.Substring(PClassAll.FileName.Length - 17, 17);
+                    string FileName = PClassAll.FileName.Substring(PClassAll.FileName.Length - 17, 10);
 
-                    // The stored name ends in "yyyy-MM-dd HHmmss", but FileName here is compared
-                    // to "yyyy-MM-dd" on its own.
                     if ((DateTime.Now.Date).ToString("yyyy-MM-dd") == FileName)
                     {
 

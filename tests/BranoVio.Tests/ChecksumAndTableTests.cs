@@ -29,6 +29,15 @@ namespace BranoVio.Tests
         }
 
         [Fact]
+        public void LookupTable_InterpolatesInTheLastSegment()
+        {
+            var v = PClassEMS.EST_SO_P_U16_V_TABLE_NCM;
+            var soc = PClassEMS.EST_SO_P_U16_SOC_TABLE_NCM;
+            // 95 + (100 - 95) * (4200 - 4153) / (4234 - 4153) = 97
+            Assert.Equal(97, PClassEMS.Lookup_table(4200, ref v, ref soc, (ushort)v.Length));
+        }
+
+        [Fact]
         public void LookupTable_OutsideTheTableGivesNoValue()
         {
             var v = PClassEMS.EST_SO_P_U16_V_TABLE_NCM;

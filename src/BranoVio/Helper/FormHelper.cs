@@ -2,7 +2,6 @@ using BranoVio.Model;
 using BranoVio.Properties;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using SoaringStepEditor.CSharp;
 using System;
 using System.Collections.Generic;
 using System.Data;
