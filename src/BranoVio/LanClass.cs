@@ -254,7 +254,7 @@ namespace BranoVio
                             }
                             catch
                             {
-
+                                j += 2;
                             }
                         }
                         else
@@ -327,7 +327,7 @@ namespace BranoVio
                             }
                             else
                             {  
-
+                                j += 2;
                             }
 
                         }
@@ -340,7 +340,7 @@ namespace BranoVio
                 {
                     LogHelper.Error(ee.Message + "\r\n" + ee.StackTrace);
                     DataSend = exceptionData(LanDataBuffer, 4);
-                    LanServerClass.Send(e.ConnectionId, DataSend, 0, 12);
+                    LanServerClass.Send(e.ConnectionId, DataSend, 0, 9);
                 }
             }
             
@@ -353,8 +353,6 @@ namespace BranoVio
                     {
                         DataSend[i] = LanDataBuffer[i];
                     }
-                    Byte bytecount = Convert.ToByte(Reg_Num * 2);
-                    Byte len = (byte)(bytecount + 3);
                     DataSend[4] = 0x00;
                     DataSend[5] = 0x06;
                     DataSend[6] = LanDataBuffer[6];
@@ -398,7 +396,7 @@ namespace BranoVio
                 {
                     LogHelper.Error(ee.Message + "\r\n" + ee.StackTrace);
                     DataSend = exceptionData(LanDataBuffer, 4);
-                    LanServerClass.Send(e.ConnectionId, DataSend, 0, 12);
+                    LanServerClass.Send(e.ConnectionId, DataSend, 0, 9);
                 }
             }
             
@@ -408,7 +406,7 @@ namespace BranoVio
                 LanServerClass.Send(e.ConnectionId, DataSend, 0, 9);
                 LanAliveSignal = 254;
             }
-            if ((Reg_Num < 0 || Reg_Num >= 127))
+            if (((LanDataBuffer[7] == 0x03) || (LanDataBuffer[7] == 0x10)) && (Reg_Num < 0 || Reg_Num >= 127))
             {
                 DataSend = exceptionData(LanDataBuffer, 3);
                 LanServerClass.Send(e.ConnectionId, DataSend, 0, 9);
