@@ -1,9 +1,7 @@
-using AlarmData;
 using CANBus;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.UserSkins;
-using ParClassMCAN;
 using System;
 using System.Data;
 using System.Drawing;
@@ -626,8 +624,9 @@ namespace BranoVio
                 SBMUDataTable.Rows[1][tmpI + 1] = SBMU_HW_Ver[tmpI].ToString();
 
                 // Rows 0 and 1 come from the shared version builders, so field indexes start at 2;
-                // rows 52 and above are never written here even when SBMURowCount is larger.
-                for (int i = 2; i < 52; i++)
+                // rows 52 and above are never written here even when SBMURowCount is larger, and
+                // rows the table does not have (SBMURowCount and above) are not read.
+                for (int i = 2; i < 52 && i < SBMURowCount; i++)
                 {
                     try
                     {
@@ -746,10 +745,10 @@ namespace BranoVio
             SaveFile.Filter = "Excel工作薄|*.xls";
             SaveFile.ShowDialog();
             TableTile = SaveFile.FileName;
-            // An empty name means the dialog was cancelled; the folder check needs a backslash in
+            // An empty name means the dialog was cancelled; the folder check needs a separator in
             // the path, since LastIndexOf returns -1 without one and Substring would then throw.
             if (TableTile != "" &&
-                System.IO.Directory.Exists(TableTile.Substring(0, TableTile.LastIndexOf("\\"))))
+                System.IO.Directory.Exists(TableTile.Substring(0, TableTile.LastIndexOf(System.IO.Path.DirectorySeparatorChar))))
             {
                 gridView1.ExportToXls(TableTile);
             }
@@ -766,7 +765,7 @@ namespace BranoVio
             SaveFile.ShowDialog();
             TableTile = SaveFile.FileName;
             if (TableTile != "" &&
-                System.IO.Directory.Exists(TableTile.Substring(0, TableTile.LastIndexOf("\\"))))
+                System.IO.Directory.Exists(TableTile.Substring(0, TableTile.LastIndexOf(System.IO.Path.DirectorySeparatorChar))))
             {
                 gridView2.ExportToXls(TableTile);
             }

@@ -130,10 +130,10 @@ namespace BranoVio
                 {
                     string filePath = PClassAll.FilePath + "\\AlarmLogFile\\historyAlarmLog.csv";
                     StreamReader sr = new StreamReader(filePath);
-                    // Each CRLF-terminated line of the alarm log becomes one grid row once the
-                    // text is split on '+' below. Its comma-separated fields fill the thirteen
-                    // columns in the order they are added.
-                    string str = sr.ReadToEnd().Replace("\r\n", "+");
+                    // Each line of the alarm log (CRLF, or LF as written under Mono) becomes one
+                    // grid row once the text is split on '+' below. Its comma-separated fields
+                    // fill the thirteen columns in the order they are added.
+                    string str = sr.ReadToEnd().Replace("\r\n", "\n").Replace("\n", "+");
                     sr.Close();
                     gridPageDataTable.Columns.Add("Date", typeof(string));
                     gridPageDataTable.Columns.Add("Type", typeof(string));
@@ -175,11 +175,11 @@ namespace BranoVio
                         string colomnNames = "select BMSnID,Date";
                         // One column is requested per cell, so the count is the product of the two
                         // actual counts. The "D3" format pads the index, so cell 1 becomes
-                        // BMSnV001.
+                        // BMSn001.
                         int volNum = PClassMCAN.CscVolNum_Actual * PClassMCAN.CscTempNum_Actual;
                         for (int i = 0; i < volNum; i++)
                         {
-                            colomnNames += ",BMSnV" + (i + 1).ToString("D3");
+                            colomnNames += ",BMSn" + (i + 1).ToString("D3");
                         }
                         // SQLite paging uses Offset as the row index of the first row. For
                         // example, page 3 with 40 rows per page gives Limit 40 Offset 80.

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CANBus.Can_Frame;
+using static CANBus.Can_Frame;
 using System.Threading;
 using DevExpress.XtraCharts;
 

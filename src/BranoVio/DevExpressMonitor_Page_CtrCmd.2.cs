@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using XcpDll;
 
 namespace BranoVio
 {
@@ -55,8 +54,8 @@ namespace BranoVio
 
             string title;
             if (PClassAll.Language == 1)
-                title = "Whether to turn off the forced equalizer？";
-            else title = "是否关闭强制均衡？";
+                title = "Whether to turn on the forced equalizer？";
+            else title = "是否开启强制均衡？";
             // The frames are sent only when the user answers Yes. No answers send nothing.
             var result = MessageBox.Show(title, "",
                  MessageBoxButtons.YesNo, MessageBoxIcon.Question,
@@ -442,11 +441,11 @@ namespace BranoVio
             if (PClassAll.DebugDataReceiveFlag)
             {
                 // The flag is cleared even when no unit is selected, so a reply that arrives in
-                // that state is dropped.
+                // that state is dropped. The reply is shown for the unit the request went to.
                 PClassAll.DebugDataReceiveFlag = false;
-                if (this.comboBoxEditTankNo.SelectedIndex > 0)
+                if (this.comboBoxEditTankNo2.SelectedIndex >= 0)
                 {
-                    UpdateDebugData((byte)(this.comboBoxEditTankNo.SelectedIndex - 1), _functionCode);
+                    UpdateDebugData((byte)this.comboBoxEditTankNo2.SelectedIndex, _functionCode);
                 }
             }
 

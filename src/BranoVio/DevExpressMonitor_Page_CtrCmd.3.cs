@@ -3,10 +3,8 @@ using System.IO;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
-using BranoVio.PublicFunction;
 using BranoVio.PublicValue;
 using CANBus;
-using BranoVio.SerialPortStudy;
 using System.Threading;
 using BranoVio.Model;
 using System.Linq;
@@ -74,7 +72,7 @@ namespace BranoVio
                     // Every row is stamped with the time from element [0][0], so all rows in one
                     // write share a timestamp.
                     string strFilter = (i + 1).ToString() + "," + PClassMCAN_SBMS.CoolingModelList_DCDC[0][0].dtNowTime.ToString("yyyy-MM-dd HH:mm:ss") + ",";
-                    for (int j = 0; j < PClassMCAN_SBMS.CoolingModelList_DCDC.Count(); j++)
+                    for (int j = 0; j < PClassMCAN_SBMS.CoolingModelList_DCDC[i].Count(); j++)
                     {
                         // An empty or null value is written as 0 so the columns stay aligned.
                         if (string.IsNullOrEmpty(PClassMCAN_SBMS.CoolingModelList_DCDC[i][j].Value)) { strFilter += "0,"; continue; }
@@ -97,7 +95,7 @@ namespace BranoVio
             string strPath = "";
             strPath = PClassAll.FilePath + "\\DCDC\\Alarm\\" + DateTime.Now.ToString("yyMMdd") + "_AlarmLog.csv";
             StreamWriter sw = new StreamWriter(strPath, true, Encoding.UTF8);
-            for (int i = 0; i < PClassMCAN_SBMS.CoolingModelList_Alarm.Count(); i++)
+            for (int i = 0; i < PClassMCAN_SBMS.CoolingModelList_Alarm[0].Count(); i++)
             {
                 for (int j = 0; j < PClassMCAN.SbmuNum; j++)
                 {
@@ -438,7 +436,7 @@ namespace BranoVio
         private void simpleButtonMBMUWriteCSCByMBMU_Click(object sender, EventArgs e)
         {
             cscWriteFlag = 2;
-            MBMUSetCode = 0x03;
+            MBMUSetCode = 0x0B;
             if (tb_MBMU_NUM_OF_CSC_ByMBMU.Text.Trim() == "")
             {
                 if (PClassAll.Language == 1)
@@ -799,15 +797,15 @@ namespace BranoVio
                     Thread.Sleep(100);
                 }
                 // The acknowledgement is read from whichever reply buffer the frame ID feeds. For
-                // code 0x09 and the ETH ID it is byte 2 == 1. For code 0x10 and ID 0x11017FEE it
-                // is byte 1 == 1. Any other code sent to 0x1106AAEE leaves flag false.
+                // code 0x09 and the ETH ID it is byte 2 == 1. For codes 0x10 and 0x0B and ID
+                // 0x11017FEE it is byte 1 == 1. Any other code sent to 0x1106AAEE leaves flag false.
                 if (frameID == 0x1106AAEE)
                 {
                     if (codeNum == 0x09)
                     {
                         flag = CtrPublicValue.MBMU_M2P[2] == 0x01? true:false;
                     }
-                    else if (codeNum == 0x10)
+                    else if (codeNum == 0x10 || codeNum == 0x0B)
                     {
                         flag = CtrPublicValue.MBMU_M2P[1] == 1 ? true : false;
                     }

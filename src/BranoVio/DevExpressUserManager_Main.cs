@@ -155,15 +155,14 @@ namespace BranoVio
             {
                 string username = txtAddUserName.Text;
                 string password = txtAddUserPW.Text;
+                byte level = 3;
                 if(radioAuthority.SelectedIndex == 0)
                 {
-                    PClassAll.LoginUserLevel = 3;
-                    PClassAll.UserInfo = radioAuthority.Text;
+                    level = 3;
                 }
                 else if(radioAuthority.SelectedIndex == 1)
                 {
-                    PClassAll.LoginUserLevel = 2;
-                    PClassAll.UserInfo = radioAuthority.Text;
+                    level = 2;
                 }
                 DataBase.OpenDBConnect(DBSource, PClassAll.DataBasePassword);
                 DataBase.sql = "select * from UserManagement where UserName='" + Quote(username) + "'";
@@ -180,7 +179,7 @@ namespace BranoVio
                     sqlstr.Append(Quote(username)).Append("','");
                     sqlstr.Append(Quote(password)).Append("','");
                     sqlstr.Append(Quote(username)).Append("',");
-                    sqlstr.Append(PClassAll.LoginUserLevel).Append(")");
+                    sqlstr.Append(level).Append(")");
                     DataBase.sql = sqlstr.ToString();
                     if (DataBase.UpdateDB())
                     {
@@ -211,7 +210,8 @@ namespace BranoVio
         }
         private void DevExpressUserManager_Main_Load(object sender, EventArgs e)
         {
-            tabNavigationPage3.PageVisible = false;
+            // Load runs at every opening: the add-user tab is offered while an administrator is logged in.
+            tabNavigationPage3.PageVisible = PClassAll.LoginUserLevel == 1 || PClassAll.LoginUserLevel == 2;
             tabPane1.SelectedPageIndex = 0;
 
             if (PClassAll.Language == 0)//中文

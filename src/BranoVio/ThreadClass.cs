@@ -169,7 +169,7 @@ namespace BranoVio
             // send failed.
             if(SendFrame[0].ID == 0)
                 return 0;
-            int ret = CANBus.CanApi.Transmit_Message(SendFrame, StartLen, 1);
+            int ret = CANBus.CanApi.Transmit_Message(SendFrame, StartLen, Len);
             if (ret > 0)
             {
                 // The alive counter wraps from 201 back to 0, so it stays within 0 to 200.

@@ -1,0 +1,335 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ALDETOR_BMx_Monitor_RS485__TORTAVIA_;
+using Xunit;
+
+namespace BranoVio.Tests
+{
+    // The main window as Program.Main creates it, on the shipped configuration in the test output folder
+    // (SystemConfig.ini, DataBase/Configuration/Default): Show runs Load, which reads the project and starts the
+    // system; each job is reached through the handler its navigation item calls. The settings, user and exit
+    // dialogs are answered from a background thread as a person would fill them in; message boxes get OK.
+    [Collection("CAN bus")]
+    public class MainWindowTests : IDisposable
+    {
+        private readonly DevExpressFormMain main;
+        private readonly List<string> messages = new List<string>();
+        private readonly Dictionary<string, Action<Form>> answers = new Dictionary<string, Action<Form>>();
+        private volatile bool answering = true;
+        private readonly string iniFile = Application.StartupPath + "\\SystemConfig.ini";
+
+        public MainWindowTests()
+        {
+            new Thread(AnswerDialogs) { IsBackground = true }.Start();
+            main = new DevExpressFormMain();
+            main.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            if (Field<bool>("SystemHasStart"))
+            {
+                Call("itemStartStop_Click", main, null);
+            }
+            if (!main.IsDisposed)
+            {
+                Answer("DevExpressFormSysClose", f => Click(f, "btnOK"));
+                main.Close();
+            }
+            answering = false;
+        }
+
+        [Fact]
+        public void StartsOnLoad_StopWritesTheAscTraceWhenRecording()
+        {
+            Assert.True(Field<bool>("SystemHasStart"));
+            Assert.True(PClassAll.SystemStartStatus);
+            Assert.Equal("停止系统", NavItem("StartBar").Caption);
+            Assert.False(NavItem("SettingBar").Enabled);
+            Assert.True(NavItem("MonitoringBar").Enabled);
+
+            string asc = Path.GetTempFileName();
+            PClassMCAN_MBMS.XCP_Save_ASC_Address = asc;
+            PClassMCAN_MBMS.bt_save_asc = "关闭记录ASC数据";
+            PClassMCAN_MBMS.XCP_ASC_Data[PClassMCAN_MBMS.XCP_ASC_Index % 2, 0] = "0.001 1 18FF50E5x Rx d 8 01 02 03 04 05 06 07 08";
+            Call("itemStartStop_Click", main, null);
+
+            Assert.False(Field<bool>("SystemHasStart"));
+            Assert.Equal("启动系统", NavItem("StartBar").Caption);
+            Assert.True(NavItem("SettingBar").Enabled);
+            Assert.False(NavItem("MonitoringBar").Enabled);
+            Assert.Equal("开启记录ASC数据", PClassMCAN_MBMS.bt_save_asc);
+            WaitFor(() => File.ReadAllText(asc).Contains("End Triggerblock"));
+            string[] lines = File.ReadAllLines(asc);
+            Assert.Equal("base hex timestamps absolute\t", lines[1]);
+            Assert.Equal("0.001 1 18FF50E5x Rx d 8 01 02 03 04 05 06 07 08", lines[2]);
+            File.Delete(asc);
+        }
+
+        [Fact]
+        public void SettingsDialog_ProjectAndCanSettingAreUsedByTheReload()
+        {
+            Call("itemStartStop_Click", main, null);
+            string config = PClassAll.DataBaseDirectory + "Configuration\\";
+            CopyFolder(config + "Default", config + "MainWindowTest");
+            try
+            {
+                string shown = null;
+                Answer("DevExpressFormSysConfig", f =>
+                {
+                    Field<Control>(f, "comboProject").Text = "MainWindowTest";
+                    shown = Field<Control>(f, "comboDeviceType").Text;
+                    Field<Control>(f, "comboDeviceType").Text = "ZLG_2E_U";
+                    Field<Control>(f, "txtDeviceIndex").Text = "1";
+                    Click(f, "btnOK");
+                });
+                Call("ButChanageWindow_Click", NavItem("SettingBar"), null);
+
+                Assert.Equal("USBCAN2", shown);
+                Assert.Equal("MainWindowTest", IniFiles.IniReadValue("Login", "comboxItemSelect", "", iniFile));
+                Assert.Equal(config + "MainWindowTest\\", PClassAll.source_Config_Address);
+                Call("itemStartStop_Click", main, null);
+                Assert.Equal("ZLG_2E_U", gClassCANSetup.DeviceType);
+                Assert.Equal(1, gClassCANSetup.DeviceChannel);
+                Assert.Equal("USBCAN2", Query(config + "Default\\" + PClassAll.DataBase_SysSetupInfo, "select gDeviceType from CANSetup where gID=1"));
+            }
+            finally
+            {
+                if (Field<bool>("SystemHasStart"))
+                {
+                    Call("itemStartStop_Click", main, null);
+                }
+                IniFiles.IniWriteValue("Login", "comboxItemSelect", "Default", iniFile);
+                PClassAll.source_Config_Address = config + "Default\\";
+                Directory.Delete(config + "MainWindowTest", true);
+            }
+        }
+
+        [Fact]
+        public void UserManagement_LoginChangePasswordAndAddUser()
+        {
+            string users = PClassAll.source_Config_Address + PClassAll.DataBase_UserManangeInfo;
+            try
+            {
+                // A wrong password keeps the dialog open; the right one logs in and closes it.
+                bool openAfterWrongPassword = false;
+                Answer("DevExpressUserManager_Main", f =>
+                {
+                    Field<Control>(f, "txtUserName").Text = "admin";
+                    Field<Control>(f, "txtPassword").Text = "wrong";
+                    Click(f, "btnConfirm");
+                    openAfterWrongPassword = f.Visible;
+                    Field<Control>(f, "txtUserName").Text = "admin";
+                    Field<Control>(f, "txtPassword").Text = "admin";
+                    Click(f, "btnConfirm");
+                });
+                Call("ButChanageWindow_Click", NavItem("SysUserBar"), null);
+                Assert.True(openAfterWrongPassword);
+                Assert.Contains("UserName or password is err,please check it.", messages);
+                Assert.Equal("admin", PClassAll.LoginUserName);
+                Assert.Equal(2, PClassAll.LoginUserLevel);
+                Assert.Equal("管理员: admin", Field<DevExpress.XtraBars.BarStaticItem>("barStaticUserText").Caption);
+
+                // An administrator may add a user; the logged-in user stays as he was.
+                Answer("DevExpressUserManager_Main", f =>
+                {
+                    Field<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 2;
+                    Field<Control>(f, "txtAddUserName").Text = "mwtest";
+                    Field<Control>(f, "txtAddUserPW").Text = "pw1";
+                    Field<DevExpress.XtraEditors.RadioGroup>(f, "radioAuthority").SelectedIndex = 0;
+                    Click(f, "btnConfirm");
+                });
+                Call("ButChanageWindow_Click", NavItem("SysUserBar"), null);
+                Assert.Equal("3", Query(users, "select Level from UserManagement where UserName='mwtest' and UserPassword='pw1'"));
+                Assert.Equal(2, PClassAll.LoginUserLevel);
+                Assert.Equal("管理员: admin", Field<DevExpress.XtraBars.BarStaticItem>("barStaticUserText").Caption);
+
+                Answer("DevExpressUserManager_Main", f =>
+                {
+                    Field<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 1;
+                    Field<Control>(f, "txtChangeUserName").Text = "mwtest";
+                    Field<Control>(f, "txtChangeOldPW").Text = "pw1";
+                    Field<Control>(f, "txtChangeNewPW1").Text = "pw2";
+                    Field<Control>(f, "txtChangeNewPW2").Text = "pw2";
+                    Click(f, "btnConfirm");
+                });
+                Call("ButChanageWindow_Click", NavItem("SysUserBar"), null);
+                Assert.Contains("The password change is successful.", messages);
+
+                Answer("DevExpressUserManager_Main", f =>
+                {
+                    Field<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 0;
+                    Field<Control>(f, "txtUserName").Text = "mwtest";
+                    Field<Control>(f, "txtPassword").Text = "pw2";
+                    Click(f, "btnConfirm");
+                });
+                Call("ButChanageWindow_Click", NavItem("SysUserBar"), null);
+                Assert.Equal("mwtest", PClassAll.LoginUserName);
+                Assert.Equal("普通用户: mwtest", Field<DevExpress.XtraBars.BarStaticItem>("barStaticUserText").Caption);
+            }
+            finally
+            {
+                Query(users, "delete from UserManagement where UserName='mwtest'");
+            }
+        }
+
+        [Fact]
+        public void LanguageSwitch_IsKeptForTheNextStart()
+        {
+            string config = PClassAll.source_Config_Address + PClassAll.DataBase_SysSetupInfo;
+            try
+            {
+                Call("ItemEnglish_Click", null, null);
+                Assert.Equal("1", Query(config, "select Language from SysSetupInfo where CurrentDefultItem=1"));
+                Assert.Equal("Stop", NavItem("StartBar").Caption);
+                Assert.Equal("Monitoring", NavItem("MonitoringBar").Caption);
+
+                Call("itemStartStop_Click", main, null);
+                PClassAll.Language = 0;
+                using (DevExpressFormMain next = new DevExpressFormMain())
+                {
+                    typeof(DevExpressFormMain).GetMethod("changProject").Invoke(next, null);
+                    Assert.Equal(1, PClassAll.Language);
+                    Assert.Equal("Start", ((DevExpress.XtraNavBar.NavBarItem)Field(next, "StartBar")).Caption);
+                }
+
+                Call("ItemChinese_Click", null, null);
+                Assert.Equal("0", Query(config, "select Language from SysSetupInfo where CurrentDefultItem=1"));
+                Assert.Equal("启动系统", NavItem("StartBar").Caption);
+            }
+            finally
+            {
+                PClassAll.Language = 0;
+                Query(config, "update SysSetupInfo set Language=0 where CurrentDefultItem=1");
+            }
+        }
+
+        [Fact]
+        public void Exit_OnlyOkClosesTheProgram()
+        {
+            Call("itemStartStop_Click", main, null);
+            Answer("DevExpressFormSysClose", f => Click(f, "btnCancel"));
+            Call("FormMain_FormClosing", main, null);
+            Assert.False(main.IsDisposed);
+            Assert.True(main.Visible);
+
+            Answer("DevExpressFormSysClose", f => Click(f, "btnOK"));
+            Call("FormMain_FormClosing", main, null);
+            Assert.True(main.IsDisposed);
+        }
+
+        // The next visible form of that type gets the action (on its own thread); every message box is
+        // answered OK and its text kept.
+        private void Answer(string formType, Action<Form> action)
+        {
+            lock (answers) answers[formType] = action;
+        }
+
+        private void AnswerDialogs()
+        {
+            var seen = new HashSet<Form>();
+            while (answering)
+            {
+                Thread.Sleep(50);
+                Form[] open;
+                try { open = Application.OpenForms.Cast<Form>().ToArray(); }
+                catch (InvalidOperationException) { continue; }
+                foreach (Form f in open)
+                {
+                    string type = f.GetType().Name;
+                    if (type.Contains("MessageBox") && seen.Add(f))
+                    {
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            var field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            lock (messages) messages.Add(field == null ? f.Text : (string)field.GetValue(f));
+                            f.DialogResult = DialogResult.OK;
+                        }));
+                        continue;
+                    }
+                    Action<Form> action;
+                    lock (answers)
+                    {
+                        if (!f.Visible || !answers.TryGetValue(type, out action)) continue;
+                        answers.Remove(type);
+                    }
+                    f.BeginInvoke(new Action(() => action(f)));
+                }
+            }
+        }
+
+        private object Call(string method, object sender, object e)
+        {
+            MethodInfo m = typeof(DevExpressFormMain).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Where(x => x.Name == method && x.GetParameters().Length == 2)
+                .OrderBy(x => x.GetParameters()[1].ParameterType.Name.StartsWith("NavBar") ? 0 : 1).First();
+            object result = m.Invoke(main, new[] { sender, e });
+            Application.DoEvents();
+            return result;
+        }
+
+        private static void Click(Form form, string button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, button), new object[] { EventArgs.Empty });
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)Field(owner, name);
+        }
+
+        private T Field<T>(string name)
+        {
+            return Field<T>(main, name);
+        }
+
+        private DevExpress.XtraNavBar.NavBarItem NavItem(string name)
+        {
+            return Field<DevExpress.XtraNavBar.NavBarItem>(name);
+        }
+
+        private static string Query(string db, string sql)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + db + ";FailIfMissing=true"))
+            {
+                conn.Open();
+                return Convert.ToString(new SQLiteCommand(sql, conn).ExecuteScalar());
+            }
+        }
+
+        private static void CopyFolder(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+            {
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)), true);
+            }
+            foreach (string dir in Directory.GetDirectories(from))
+            {
+                CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
+            }
+        }
+
+        private static void WaitFor(Func<bool> done, int ms = 5000)
+        {
+            for (int t = 0; t < ms && !done(); t += 20)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+    }
+}

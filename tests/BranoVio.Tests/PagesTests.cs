@@ -1,0 +1,595 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using ALDETOR_BMx_Monitor_RS485__TORTAVIA_;
+using BranoVio.Helper;
+using BranoVio.Model;
+using CANBus;
+using Xunit;
+
+namespace BranoVio.Tests
+{
+    // The monitoring pages as the main window shows them (relabelled by UpdateText, then not top level and docked
+    // in a panel; the flash page and the detail dialog as dialogs), on the shipped project "Default": 1 MBMU,
+    // 2 SBMU, 2 CSC per SBMU, 4 cells and 2 temperatures per CSC, signal tables loaded by FormHelper. Buttons are
+    // clicked through their Click event, file dialogs and message boxes are answered by a helper thread, frames
+    // sent go to the CAN stand-in's CAN_STANDIN_TX file and decoded replies are put where the receive thread puts
+    // them.
+    [Collection("CAN bus")]
+    public class PagesTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+        private static readonly string Shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataBase", "Configuration", "Default");
+
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "pages" + Guid.NewGuid().ToString("N")) + "/";
+        private readonly string tx = Path.GetTempFileName();
+        private readonly string rx = Path.GetTempFileName();
+        private readonly Form host = new Form { Width = 1100, Height = 720 };
+        private readonly CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+        private readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+        private readonly List<string> messages = new List<string>();
+        private volatile bool answering = true;
+
+        public PagesTests()
+        {
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
+            PClassAll.Language = 0;
+            PClassAll.blStoreAlarm = "false";
+            PClassMCAN.MbmuNum = 1;
+            PClassMCAN.SbmuNum = 2;
+            PClassMCAN.CscNum = 2;
+            PClassMCAN.CscVolNum_Actual = 4;
+            PClassMCAN.CscTempNum_Actual = 2;
+
+            // The project folder: its configuration database, and its signal tables in dir + "SignalTable\" as the
+            // program names it (on Linux one folder name that ends in '\').
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(Shipped, "SystemSetUpInfo.db"), dir + "SystemSetUpInfo.db");
+            Directory.CreateDirectory(dir + "SignalTable\\");
+            foreach (string file in Directory.GetFiles(Path.Combine(Shipped, "SignalTable")))
+                File.Copy(file, Path.Combine(dir + "SignalTable\\", Path.GetFileName(file)));
+            PClassAll.source_Config_Address = dir;
+            PClassAll.FilePath = dir + "StoreData";
+            PClassAll.FileName = "ESS_StartDate_2000-01-01 000000";
+
+            PClassMCAN_MBMS.List_MBMUData = new List<CanSigModel>[1];
+            PClassMCAN_MBMS.List_MBMUAlarm = new List<CanSigModel>[1];
+            PClassMCAN_SBMS.List_SBMUData = new List<CanSigModel>[2];
+            PClassMCAN_SBMS.List_SBMUAlarm = new List<CanSigModel>[2];
+            new FormHelper().ReadCanSignals();
+
+            Environment.SetEnvironmentVariable("CAN_STANDIN_RX", rx);
+            Environment.SetEnvironmentVariable("CAN_STANDIN_TX", tx);
+            Assert.Equal(1, CanApi.OpenPort("ZLG"));
+            new Thread(Answer) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            answering = false;
+            host.Dispose();
+            CanApi.ClosePort("ZLG");
+            PClassAll.SystemStartStatus = false;
+            Thread.CurrentThread.CurrentUICulture = culture;
+            SQLiteConnection.ClearAllPools();
+            File.Delete(tx);
+            File.Delete(rx);
+            Directory.Delete(dir, true);
+        }
+
+        // Dialogs opened by the page: each is given to the first waiting answer that takes it; message boxes are
+        // answered OK and their text kept.
+        private void Answer()
+        {
+            var seen = new HashSet<Form>();
+            while (answering)
+            {
+                Thread.Sleep(50);
+                Form[] open;
+                try { open = Application.OpenForms.Cast<Form>().ToArray(); }
+                catch (InvalidOperationException) { continue; }
+                foreach (Form f in open.Where(f => !seen.Contains(f)))
+                {
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        seen.Add(f);
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            FieldInfo text = f.GetType().GetField("msgbox_text", Any);
+                            lock (messages) messages.Add(text == null ? f.Text : (string)text.GetValue(f));
+                            f.DialogResult = DialogResult.OK;
+                        }));
+                        continue;
+                    }
+                    lock (answers)
+                    {
+                        int i = answers.FindIndex(a => a.Key(f));
+                        if (i < 0) continue;
+                        Action<Form> act = answers[i].Value;
+                        answers.RemoveAt(i);
+                        seen.Add(f);
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try { act(f); }
+                            catch (Exception e) { lock (messages) messages.Add(e.ToString()); f.Close(); }
+                        }));
+                    }
+                }
+            }
+        }
+
+        private void When(Func<Form, bool> which, Action<Form> act)
+        {
+            lock (answers) answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(which, act));
+        }
+
+        // The next file dialog (Mono's CommonDialog form) is given this file name and accepted.
+        private void NextFile(string path)
+        {
+            When(f => f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog, f =>
+            {
+                var dialog = (FileDialog)f.GetType().GetField("owner", Any).GetValue(f);
+                ((Control)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            });
+        }
+
+        // DevExpressFormMain.UpdateText(page) then DisplayForm(page, panelControlMain).
+        private T Show<T>(T page) where T : Form
+        {
+            LanguageChanage.UpDataLanguage(page);
+            page.TopLevel = false;
+            page.FormBorderStyle = FormBorderStyle.None;
+            page.Dock = DockStyle.Fill;
+            page.Parent = host;
+            host.Show();
+            page.Visible = true;
+            Application.DoEvents();
+            return page;
+        }
+
+        private static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, Any).Invoke(o, args);
+            Application.DoEvents();
+        }
+
+        private static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private static void WaitFor(Func<bool> done, int ms = 5000)
+        {
+            for (int t = 0; t < ms && !done(); t += 20)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        // What the receive thread leaves in a decoded signal.
+        private static CanSigModel Decoded(List<CanSigModel> list, string comment, string value)
+        {
+            CanSigModel signal = list.Find(m => m.Comment == comment);
+            signal.Value = signal.ShowValue = signal.ShowValue_EN = value;
+            return signal;
+        }
+
+        private static int Row(DataGridView grid, string label)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == label).Index;
+        }
+
+        private string[] Sent()
+        {
+            return File.ReadAllLines(tx);
+        }
+
+        [Fact]
+        public void PackPage_ShowsBothGridsTheHeartbeatAndTheSocBars()
+        {
+            Decoded(PClassMCAN_MBMS.List_MBMUData[0], "测量电压", "812.5");
+            Decoded(PClassMCAN_MBMS.List_MBMUData[0], "MBMU生命信号", "7");
+            Decoded(PClassMCAN_SBMS.List_SBMUData[1], "簇电压", "401.2");
+            Decoded(PClassMCAN_SBMS.List_SBMUData[1], "显示SOC", "55");
+            Decoded(PClassMCAN_SBMS.List_SBMUData[0], "显示SOC", "80");
+            Decoded(PClassMCAN_MBMS.List_MBMUData[0], "显示SOC", "60");
+            var page = Show(new DevExpressMonitor_Page_PACK());
+            var mbmu = Get<DataGridView>(page, "dataGridView1");
+            var sbmu = Get<DataGridView>(page, "dataGridView2");
+
+            page.DisplayData();
+            Assert.Equal("812.5", mbmu[1, Row(mbmu, "测量电压(V)")].Value);
+            Assert.Equal("401.2", sbmu[2, Row(sbmu, "簇电压(V)")].Value);
+            Assert.Equal("离线", mbmu[1, Row(mbmu, "MBMU生命信号")].Value);   // one heartbeat seen so far
+            Decoded(PClassMCAN_MBMS.List_MBMUData[0], "MBMU生命信号", "8");
+            page.DisplayData();
+            Assert.Equal("正常", mbmu[1, Row(mbmu, "MBMU生命信号")].Value);
+            var bars = Get<BatteryVertical[]>(page, "SBMUBatteryVertical");
+            Assert.Equal(new[] { 80, 55 }, bars.Select(b => Convert.ToInt32(((DevExpress.XtraEditors.ProgressBarControl)b.Controls[0]).EditValue)));
+        }
+
+        [Fact]
+        public void PackPage_ABarClickOpensTheDetailDialogOfThatSbmu()
+        {
+            PClassMCAN_SBMS.DetailVol = new double[2, 8];
+            PClassMCAN_SBMS.DetailTemp = new double[2, 4];
+            PClassMCAN_SBMS.BalanceState = new ushort[2, 8];
+            for (int i = 0; i < 8; i++) PClassMCAN_SBMS.DetailVol[1, i] = 3.3 + i * 0.01;
+            for (int i = 0; i < 4; i++) PClassMCAN_SBMS.DetailTemp[1, i] = 25 + i;
+            PClassMCAN_SBMS.BalanceState[1, 0] = 0x5;      // CSC 1: cells 1 and 3 balancing
+            PClassMCAN_SBMS.BalanceState[1, 4] = 0x8;      // CSC 2: cell 4
+            Decoded(PClassMCAN_SBMS.List_SBMUData[1], "最高单体电压", "3.370");
+            Decoded(PClassMCAN_SBMS.List_SBMUData[1], "最高单体电压所在CSC号", "2");
+            Decoded(PClassMCAN_SBMS.List_SBMUData[1], "最高单体电压所在电芯位置", "4");
+            Decoded(PClassMCAN_SBMS.List_SBMUData[1], "最低单体温度", "25");
+            var page = Show(new DevExpressMonitor_Page_PACK());
+
+            DataTable cells = null;
+            string vmax = null, vmaxAt = null, tmin = null, check = null, title = null;
+            int selected = -1;
+            double[,] bars = null;
+            When(f => f is DevExpressFormMonitorDetailData, f =>
+            {
+                Thread.Sleep(700);                       // two refreshes of its 500 ms timer
+                Application.DoEvents();
+                cells = Get<DataTable>(f, "DetailDataTable").Copy();
+                vmax = Get<Control>(f, "VmaxValue").Text;
+                vmaxAt = Get<Control>(f, "VmaxLoc").Text;
+                tmin = Get<Control>(f, "TminValue").Text;
+                check = Get<Control>(f, "labCheckResult").Text;
+                title = f.Text;
+                selected = Get<ComboBox>(f, "comboBoxSBMUNo").SelectedIndex;
+                var chart = Get<DevExpress.XtraCharts.ChartControl>(f, "ChartMap_SBMSVoltage");
+                bars = new double[chart.Series.Count, 2];
+                for (int cell = 0; cell < chart.Series.Count; cell++)
+                    for (int csc = 0; csc < 2; csc++)
+                        bars[cell, csc] = chart.Series[cell].Points.ElementAt(csc).Values[0];
+                f.Close();
+            });
+            Click(Get<BatteryVertical[]>(page, "SBMUBatteryVertical")[1].Controls[0]);
+
+            Assert.Equal(1, PClassMCAN_SBMS.CurrentSelectSBMSNo);
+            Assert.Equal(1, selected);
+            Assert.Equal("详细数据", title);
+            Assert.Equal(8, cells.Rows.Count);
+            Assert.Equal(new object[] { "2", "02", "03", "3.360", "", "0" }, cells.Rows[6].ItemArray.Select(v => v is DBNull ? "" : v.ToString()));
+            Assert.Equal(new[] { "25", "26", "", "", "27", "28", "", "" }, cells.Rows.Cast<DataRow>().Select(r => r[4] is DBNull ? "" : (string)r[4]));
+            Assert.Equal(new[] { "1", "0", "1", "0", "0", "0", "0", "1" }, cells.Rows.Cast<DataRow>().Select(r => (string)r[5]));
+            Assert.Equal("3.370", vmax);
+            Assert.Equal("2-4", vmaxAt);
+            Assert.Equal("25", tmin);
+            Assert.Equal("OK", check);
+            Assert.Equal(3.33, bars[3, 0], 6);              // cell 4 of CSC 1
+            Assert.Equal(3.37, bars[3, 1], 6);              // cell 4 of CSC 2
+        }
+
+        // A temperature reading of 205 is "no sensor": shown as --- and the check fails.
+        [Fact]
+        public void DetailDialog_MissingTemperatureIsShownAsDashesAndAnError()
+        {
+            PClassMCAN_SBMS.CurrentSelectSBMSNo = 0;
+            PClassMCAN_SBMS.DetailVol = new double[2, 8];
+            PClassMCAN_SBMS.DetailTemp = new double[2, 4];
+            PClassMCAN_SBMS.BalanceState = new ushort[2, 8];
+            PClassMCAN_SBMS.DetailTemp[0, 2] = 205;
+            var dialog = new DevExpressFormMonitorDetailData();
+            Call(dialog, "DisplayDetailData");
+            Assert.Equal("---", dialog.DetailDataTable.Rows[4][4]);
+            Assert.Equal("Error", Get<Control>(dialog, "labCheckResult").Text);
+            dialog.Dispose();
+        }
+
+        [Fact]
+        public void WarnPage_ListsTheAlarmsThenItsChecksThenTheSolution()
+        {
+            Decoded(PClassMCAN_MBMS.List_MBMUAlarm[0], "系统过压", "1");
+            PClassMCAN.GetAllMaxLevelWarningInfo();
+            var page = Show(new DevExpressMonitor_Page_Warn());
+            page.Languages();
+            var alarms = Get<ListBox>(page, "lbCurrentAlarm");
+            var checks = Get<ListBox>(page, "lbAlarmCheck");
+
+            WaitFor(() => alarms.Items.Count == 1);
+            Assert.Equal("MBMU1-系统过压", alarms.Items[0]);
+            alarms.SelectedIndex = 0;
+            Click(alarms);
+            Assert.Equal(new object[] { "检查充电功率设定", "检查各簇电压采样" }, checks.Items.Cast<object>());
+            Assert.True(Get<Control>(page, "gcAlarmCheck").Visible);
+            checks.SelectedIndex = 1;
+            Click(checks);
+            Assert.True(Get<Control>(page, "gcAlarmSolution").Visible);
+            Assert.Equal("对比万用表实测值并校准电压采样", Get<TextBox>(page, "btAlarmSolution").Text.Trim());
+
+            Decoded(PClassMCAN_MBMS.List_MBMUAlarm[0], "系统过压", "0");
+            PClassMCAN.GetAllMaxLevelWarningInfo();
+            WaitFor(() => alarms.Items.Count == 0 && checks.Items.Count == 0);
+        }
+
+        // In English the checks and solutions come from the English columns of alarmSolution.
+        [Fact]
+        public void WarnPage_InEnglishShowsTheEnglishChecks()
+        {
+            PClassAll.Language = 1;
+            Decoded(PClassMCAN_MBMS.List_MBMUAlarm[0], "系统过压", "1");
+            PClassMCAN.GetAllMaxLevelWarningInfo();
+            var page = Show(new DevExpressMonitor_Page_Warn());
+            var alarms = Get<ListBox>(page, "lbCurrentAlarm");
+            WaitFor(() => alarms.Items.Count == 1);
+            Assert.Equal("MBMU1-SysOverVolt", alarms.Items[0]);
+            alarms.SelectedIndex = 0;
+            Click(alarms);
+            Assert.Equal("Check the charge power setting", Get<ListBox>(page, "lbAlarmCheck").Items[0]);
+        }
+
+        [Fact]
+        public void DeviceParameters_QueriesSendTheirFramesShowTheRepliesAndExport()
+        {
+            // The reply arrays, sized as at start-up: per SBMU for the SBMU and CSC ones, per MBMU for the others.
+            foreach (FieldInfo f in typeof(DevExpressFormDeviceParameters).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType.IsArray))
+                f.SetValue(null, Array.CreateInstance(f.FieldType.GetElementType(),
+                    f.Name.StartsWith("SBMU_") || f.Name.StartsWith("CSC_") || f.Name == "SBMUCfgData" ? 2 : 1));
+            PClassMCAN.DevParSBMUStateRowCount = 4;
+            PClassMCAN.DevParSBMUStateRowCountTitle = new string[,] { { "SBMU软件版本号", "SBMU software version", "1", "0" },
+                { "SBMU硬件版本号", "SBMU hardware version", "2", "0" }, { "SBMU地址", "SBMU address", "3", "0" }, { "电芯串数", "Cells in series", "4", "0" } };
+            var page = Show(new DevExpressFormDeviceParameters());
+            File.WriteAllText(tx, "");
+
+            Click(Get<Control>(page, "simpleButtonMBMUPar"));
+            // The replies, as the receive thread files them (0x1002EE91 software version, 0x1006EE91 configuration).
+            DevExpressFormDeviceParameters.MBMU_SW_Ver[0] = new StringBuilder("V1.2.3.4");
+            DevExpressFormDeviceParameters.MBMU_Add[0] = 0x91;
+            DevExpressFormDeviceParameters.TnkRunAmnt[0] = 2;
+            WaitFor(() => Get<Control>(page, "simpleButtonMBMUPar").Enabled);
+            var mbmu = (DataTable)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource;
+            Assert.Equal(new object[] { "MBMU的软件版本号", "V1.2.3.4" }, mbmu.Rows[0].ItemArray);
+            Assert.Equal("145", mbmu.Rows[2][1]);
+            Assert.Equal("2", mbmu.Rows[4][1]);
+            byte crc = CRC8.Crc8_ComputeCrc(0x12A026, new byte[] { 0, 3, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, 1, 7);
+            Assert.Contains("14050EE 50 02 FF FF FF FF FF FF", Sent());
+            Assert.Contains("12A026 " + crc.ToString("X2") + " 03 FF FF FF FF FF FF", Sent());
+
+            File.WriteAllText(tx, "");
+            Click(Get<Control>(page, "simpleButtonSBMUPar"));
+            DevExpressFormDeviceParameters.SBMU_SW_Ver[1] = new StringBuilder("S2.0");
+            DevExpressFormDeviceParameters.SBMUCfgData[1].SBMU_Add = 0x42;
+            DevExpressFormDeviceParameters.SBMUCfgData[1].CellSeries_Num = 8;
+            WaitFor(() => Get<Control>(page, "simpleButtonSBMUPar").Enabled, 15000);
+            var sbmu = (DataTable)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl2").DataSource;
+            Assert.Equal(4, sbmu.Rows.Count);
+            Assert.Equal(new object[] { "SBMU软件版本号", "", "S2.0" }, sbmu.Rows[0].ItemArray);
+            Assert.Equal("66", sbmu.Rows[2][2]);
+            Assert.Equal("8", sbmu.Rows[3][2]);
+            foreach (byte unit in new byte[] { 0x41, 0x42 })
+            {
+                byte c = CRC8.Crc8_ComputeCrc(0x112C8EE, new byte[] { 0, 0x4C, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, unit }, 1, 7);
+                Assert.Contains("112C8EE " + c.ToString("X2") + " 4C FF FF FF FF FF " + unit.ToString("X2"), Sent());
+            }
+
+            string xls = dir + "MBMU.xls";
+            NextFile(xls);
+            Click(Get<Control>(page, "simpleButtonMBMUPrint"));
+            Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(xls).Take(4));   // an OLE2 (.xls) workbook
+        }
+
+        [Fact]
+        public void CurvePage_DrawsTheCheckedSignalLivePausesAndPreviews()
+        {
+            PClassAll.SystemStartStatus = true;
+            CanSigModel rackVolt = Decoded(PClassMCAN_SBMS.List_SBMUData[0], "簇电压", "401.2");
+            var page = Show(new DevExpressFormCurve());
+            var unit = Get<ComboBox>(page, "cmbBMU");
+            var signals = Get<DevExpress.XtraEditors.CheckedComboBoxEdit>(page, "checkedComboBoxEditSignName");
+            var chart = Get<DevExpress.XtraCharts.ChartControl>(page, "chartControl1");
+
+            Assert.Equal(new object[] { "MBMU01", "SBMU01", "SBMU02" }, unit.Items.Cast<object>());
+            unit.SelectedIndex = 1;
+            var item = signals.Properties.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().First(i => i.ToString() == rackVolt.SignName);
+            item.CheckState = CheckState.Checked;
+            Call(page, "checkedComboBoxEditSignName_EditValueChanged", signals, EventArgs.Empty);
+            Assert.Equal(rackVolt.SignName + "(V)", Assert.Single(chart.Series).Name);
+
+            var pause = Get<Control>(page, "btnPauseResume");
+            Click(pause);
+            Assert.Equal("暂停", pause.Text);
+            WaitFor(() => chart.Series[0].Points.Count() >= 2);
+            Assert.Equal(401.2, chart.Series[0].Points.Last().Values[0], 6);
+            Click(pause);
+            Assert.Equal("恢复", pause.Text);
+            int points = chart.Series[0].Points.Count();
+            Thread.Sleep(300);
+            Application.DoEvents();
+            Assert.Equal(points, chart.Series[0].Points.Count());
+
+            // The preview is closed once it is up (after Mono's printing progress and its message boxes).
+            bool previewed = false;
+            When(f => f is PrintPreviewDialog, f =>
+            {
+                previewed = true;
+                var poll = new System.Windows.Forms.Timer { Interval = 100 };
+                poll.Tick += (s, e) =>
+                {
+                    if (Application.OpenForms.Cast<Form>().Any(o => o.Visible && (o.GetType().Name == "PrintingDialog" || o.GetType().Name.Contains("MessageBox")))) return;
+                    poll.Dispose();
+                    f.Close();
+                };
+                poll.Start();
+            });
+            Click(Get<Control>(page, "simpleButtonPrint"));
+            Assert.True(previewed);
+        }
+
+        [Fact]
+        public void CurvePage_PlaysBackAnAscFileTheProgramWrote()
+        {
+            PClassAll.SystemStartStatus = true;
+            // Three MBMU1 frames 0x0601EE91 (total voltage, 0.1 V) logged the way the receive thread logs them.
+            ThreadClass.Datestartime = DateTime.Now;
+            ThreadClass.DataBufIndex = 1;
+            ThreadClass.BufCount = 0;
+            foreach (ushort volt in new ushort[] { 7968, 7970, 7972 })
+            {
+                ThreadClass.savebuf(0x0601EE91, new byte[] { (byte)volt, (byte)(volt >> 8), 0, 0, 0, 0, 0, 0 }, 0, "RX");
+                Thread.Sleep(200);
+            }
+            ThreadClass.DataBufIndex = 2;
+            ThreadClass.savelog();
+            string asc = PClassAll.FilePath + "\\LogFile\\" + ThreadClass.Datestartime.ToString("yy_MMdd_HHmmss") + "_2.ASC";
+            Assert.True(File.Exists(asc));
+
+            var page = Show(new DevExpressFormCurve());
+            var signals = Get<DevExpress.XtraEditors.CheckedComboBoxEdit>(page, "checkedComboBoxEditSignName2");
+            var chart = Get<DevExpress.XtraCharts.ChartControl>(page, "chartControl1");
+            NextFile(asc);
+            Call(page, "textEditDataPath_ButtonClick", null, null);
+            Get<ComboBox>(page, "cmbBMU2").SelectedIndex = 0;
+            string totalVolt = PClassMCAN_MBMS.List_MBMUData[0].Find(m => m.Comment == "测量电压").SignName;
+            signals.Properties.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().First(i => i.ToString() == totalVolt).CheckState = CheckState.Checked;
+            Call(page, "checkedComboBoxEditSignName2_EditValueChanged", signals, EventArgs.Empty);
+            Click(Get<Control>(page, "btnPauseResume2"));
+
+            WaitFor(() => chart.Series[0].Points.Any(p => Math.Abs(p.Values[0] - 797.2) < 0.001));
+            Assert.Contains(chart.Series[0].Points, p => Math.Abs(p.Values[0] - 796.8) < 0.001 || Math.Abs(p.Values[0] - 797.0) < 0.001);
+        }
+
+        [Fact]
+        public void HistoryPage_PicksTheFileAndTablePagesRowsShowsTheAlarmLogAndPlots()
+        {
+            string data = dir + "ESS_StartDate_2024-05-06 080000";
+            using (var connection = new SQLiteConnection("Data Source=" + data))
+            {
+                connection.Open();
+                using (var command = connection.CreateCommand())
+                {
+                    // As FormHelper makes them: CscNum * (count + 1) cell columns, one column per signal.
+                    command.CommandText = "CREATE TABLE BMSnDetailVoltData ('BMSnID' INTEGER, 'Date' TEXT" +
+                        string.Concat(Enumerable.Range(1, 10).Select(i => ", 'BMSn" + i.ToString("D3") + "' REAL")) + ");" +
+                        "CREATE TABLE BMSSBMUData ('BMSnID' INTEGER, 'Date' TEXT, 'RackVoltage' REAL);";
+                    command.ExecuteNonQuery();
+                    for (int i = 0; i < 45; i++)
+                    {
+                        command.CommandText = "INSERT INTO BMSnDetailVoltData (BMSnID, Date, BMSn001) VALUES (1, '2024-05-06 08:00:00', " + (3.3 + i * 0.001).ToString(CultureInfo.InvariantCulture) + ")";
+                        command.ExecuteNonQuery();
+                        command.CommandText = "INSERT INTO BMSSBMUData VALUES (" + (1 + i % 2) + ", '2024-05-06 08:" + (i / 2).ToString("00") + ":00', " + (400 + i) + ")";
+                        command.ExecuteNonQuery();
+                    }
+                }
+            }
+            // The alarm log as ThreadClass.saveBeforeAlarmlog appends it (WriteLine: LF under Mono).
+            Directory.CreateDirectory(PClassAll.FilePath + "\\AlarmLogFile\\");
+            File.WriteAllText(PClassAll.FilePath + "\\AlarmLogFile\\historyAlarmLog.csv",
+                "2024/5/6 8:00:00,SBMU1,系统过压,1,3.6,3.3,3.4,10,30,25,27,500,500\n2024/5/6 8:05:00,SBMU2,单体欠压,2,3.3,2.7,3.1,-5,28,24,26,480,490\n");
+
+            var page = Show(new DevExpressFormHistoryData());
+            var table = Get<ComboBox>(page, "comboBoxEditProjectName");
+            var grid = Get<DataGridView>(page, "dataGridView1");
+            NextFile(data);
+            Call(page, "OpenDatabasePath", null, null);
+            Assert.Equal(data, Get<Control>(page, "textEditDataPath").Text);
+            Click(table);
+            Assert.Equal(new object[] { "BMSnDetailVoltData", "BMSSBMUData", "historyAlarm" }, table.Items.Cast<object>());
+
+            Assert.Equal("BMSnDetailVoltData", table.SelectedItem);
+            Click(Get<Control>(page, "simpleButtonSearchData"));
+            var rows = (DataTable)grid.DataSource;
+            Assert.Equal(40, rows.Rows.Count);
+            // Cells 1 to CscVolNum_Actual * CscTempNum_Actual.
+            Assert.Equal(new[] { "BMSnID", "Date", "BMSn001", "BMSn002", "BMSn003", "BMSn004", "BMSn005", "BMSn006", "BMSn007", "BMSn008" },
+                rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal("共 2 页", Get<Control>(page, "lblTotalpage").Text);
+            Click(Get<Control>(page, "btnNext"));
+            rows = (DataTable)grid.DataSource;
+            Assert.Equal(5, rows.Rows.Count);
+            Assert.Equal(3.344, Convert.ToDouble(rows.Rows[4]["BMSn001"]), 6);
+            Assert.Equal("第 2 页", Get<Control>(page, "lblCurPage").Text);
+
+            table.SelectedItem = "historyAlarm";
+            Click(Get<Control>(page, "simpleButtonSearchData"));
+            rows = (DataTable)grid.DataSource;
+            Assert.Equal(new object[] { "SBMU2", "单体欠压", "2" }, rows.Rows[1].ItemArray.Skip(1).Take(3));
+
+            table.SelectedItem = "BMSSBMUData";
+            var signal = Get<ComboBox>(page, "comboBoxEditSignName");
+            Assert.Equal(new object[] { "BMSnID", "Date", "RackVoltage" }, signal.Items.Cast<object>());
+            signal.SelectedItem = "RackVoltage";
+            Get<DevExpress.XtraEditors.SpinEdit>(page, "spinEditTankNo").EditValue = 2;
+            Click(Get<Control>(page, "simpleButtonSignalPlot"));
+            var chart = Get<DevExpress.XtraCharts.ChartControl>(page, "chartControl1");
+            Assert.Same(Get<Control>(page, "panelControl2"), chart.Parent);
+            Assert.Equal(22, chart.Series[0].Points.Count());
+            Assert.Equal(401, chart.Series[0].Points.First().Values[0]);
+        }
+
+        [Fact]
+        public void FlashPage_PickedFileIsWrittenIntoTheToolsIniFilesAndTheToolIsStarted()
+        {
+            var page = new DevExpressFormFlashDrv();
+            string firmware = dir + "MBMU_V1.2.hex";
+            File.WriteAllText(firmware, ":020000040800F2\r\n");
+            NextFile(firmware);
+            Call(page, "textEditFilePath_ButtonClick", null, null);
+            Assert.Equal(firmware, Get<Control>(page, "textEditFilePath").Text);
+            Assert.True(Get<Control>(page, "btGo").Enabled);
+
+            // btGo_Click passes Application.StartupPath + "\FlashTool\MBMU\..."; here the same folders of the test
+            // output, where the build placed the tool stand-ins.
+            string tool = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FlashTool", "MBMU") + "/";
+            foreach (string log in Directory.GetFiles(tool, "*.log")) File.Delete(log);
+            Call(page, "openMBMUorETH", tool + "Configuration/MBMU/XML/", tool);
+
+            string paraGroup = tool + "Configuration/MBMU/XML/ParaGroup.ini", setting = tool + "Setting.ini";
+            Assert.Equal("1", IniFiles.IniReadValue("Data1", "downenable", "", paraGroup));
+            Assert.Equal(firmware, IniFiles.IniReadValue("Data1", "file_path", "", paraGroup));
+            Assert.Equal("1", IniFiles.IniReadValue("Project", "DownLoadAuto", "", setting));
+            Assert.Equal(PClassAll.FilePath, IniFiles.IniReadValue("FlashLog", "logPath", "", setting));
+            Assert.Equal("1", IniFiles.IniReadValue("UsbCan", "CANDevice", "", setting));   // USBCAN2, MBMU tool
+            Assert.Equal("0", IniFiles.IniReadValue("UsbCan", "DeviceNo", "", setting));
+            Assert.Equal("0", IniFiles.IniReadValue("UsbCan", "CanIndex", "", setting));
+            Assert.Equal("", IniFiles.IniReadValue("UsbCan", "Baudrate", "", setting));
+            WaitFor(() => Directory.GetFiles(tool, "*.log").Length > 0, 10000);              // the tool ran
+            page.Dispose();
+        }
+
+        // The adapter type of CANSetup is numbered per tool: ValueCAN is "0" for the MBMU/ETH tool, "1" for the
+        // SBMU/CSC tool, whose three-line SYSSetupCAN1 carries type, device number and channel.
+        [Fact]
+        public void FlashPage_NumbersTheAdapterTypePerTool()
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + dir + "SystemSetUpInfo.db"))
+            {
+                connection.Open();
+                using (var command = new SQLiteCommand("UPDATE CANSetup SET gDeviceType = 'ValueCAN', gDeviceNo = 1, gDeviceIndex = 1 WHERE gID = 1", connection))
+                    command.ExecuteNonQuery();
+            }
+            var page = new DevExpressFormFlashDrv();
+            string csc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FlashTool", "CSC") + "/";
+            Call(page, "openCSCorSBMU", csc);
+            Assert.Equal(new[] { "1", "1", "1" }, File.ReadAllLines(csc + "SYSSetupCAN1"));
+            string eth = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FlashTool", "ETH") + "/";
+            Call(page, "openMBMUorETH", eth + "Configuration/ETH/XML/", eth);
+            Assert.Equal("0", IniFiles.IniReadValue("UsbCan", "CANDevice", "", eth + "Setting.ini"));
+            page.Dispose();
+        }
+    }
+}
