@@ -22,9 +22,8 @@ namespace BranoVio.Tests
         private readonly string rx = Path.GetTempFileName();
         private readonly DevExpressMonitor_Page_CtrCmd page;
         private readonly Form host = new Form();
-        private readonly List<string> messages = new List<string>();
-        private volatile bool answering = true;
-        private readonly Thread answerer;
+        private readonly DialogAnswerer dialogs = new DialogAnswerer(DialogResult.Yes);
+        private readonly List<string> messages;
 
         public ControlPageTests()
         {
@@ -44,8 +43,7 @@ namespace BranoVio.Tests
             PClassMCAN_SBMS.CoolingModelList_Alarm = new[] { Signals("过温告警", "0"), Signals("过温告警", "0") };
             ThreadClass.blStopHvOutput = false;
             ThreadClass.HVOutputCommandData = 0;
-            answerer = new Thread(AnswerMessageBoxes) { IsBackground = true };
-            answerer.Start();
+            messages = dialogs.Messages;
 
             page = new DevExpressMonitor_Page_CtrCmd();
             page.TopLevel = false;
@@ -60,7 +58,7 @@ namespace BranoVio.Tests
 
         public void Dispose()
         {
-            answering = false;
+            dialogs.Dispose();
             host.Dispose();
             CanApi.ClosePort("ZLG");
             File.Delete(tx);
@@ -84,27 +82,6 @@ namespace BranoVio.Tests
         }
 
         // Every message box is answered Yes (or OK) and its text kept.
-        private void AnswerMessageBoxes()
-        {
-            var seen = new HashSet<Form>();
-            while (answering)
-            {
-                Thread.Sleep(50);
-                Form[] open;
-                try { open = Application.OpenForms.Cast<Form>().ToArray(); }
-                catch (InvalidOperationException) { continue; }
-                foreach (Form f in open.Where(f => f.GetType().Name.Contains("MessageBox") && seen.Add(f)))
-                {
-                    f.BeginInvoke(new Action(() =>
-                    {
-                        var field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        lock (messages) messages.Add(field == null ? f.Text : (string)field.GetValue(f));
-                        f.DialogResult = DialogResult.Yes;
-                    }));
-                }
-            }
-        }
-
         private T Field<T>(string name)
         {
             return (T)typeof(DevExpressMonitor_Page_CtrCmd).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(page);

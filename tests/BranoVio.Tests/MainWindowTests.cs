@@ -19,14 +19,13 @@ namespace BranoVio.Tests
     public class MainWindowTests : IDisposable
     {
         private readonly DevExpressFormMain main;
-        private readonly List<string> messages = new List<string>();
-        private readonly Dictionary<string, Action<Form>> answers = new Dictionary<string, Action<Form>>();
-        private volatile bool answering = true;
+        private readonly DialogAnswerer dialogs = new DialogAnswerer(DialogResult.OK);
+        private readonly List<string> messages;
         private readonly string iniFile = Application.StartupPath + "\\SystemConfig.ini";
 
         public MainWindowTests()
         {
-            new Thread(AnswerDialogs) { IsBackground = true }.Start();
+            messages = dialogs.Messages;
             main = new DevExpressFormMain();
             main.Show();
             Application.DoEvents();
@@ -43,7 +42,7 @@ namespace BranoVio.Tests
                 Answer("DevExpressFormSysClose", f => Click(f, "btnOK"));
                 main.Close();
             }
-            answering = false;
+            dialogs.Dispose();
         }
 
         [Fact]
@@ -229,40 +228,7 @@ namespace BranoVio.Tests
         // answered OK and its text kept.
         private void Answer(string formType, Action<Form> action)
         {
-            lock (answers) answers[formType] = action;
-        }
-
-        private void AnswerDialogs()
-        {
-            var seen = new HashSet<Form>();
-            while (answering)
-            {
-                Thread.Sleep(50);
-                Form[] open;
-                try { open = Application.OpenForms.Cast<Form>().ToArray(); }
-                catch (InvalidOperationException) { continue; }
-                foreach (Form f in open)
-                {
-                    string type = f.GetType().Name;
-                    if (type.Contains("MessageBox") && seen.Add(f))
-                    {
-                        f.BeginInvoke(new Action(() =>
-                        {
-                            var field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                            lock (messages) messages.Add(field == null ? f.Text : (string)field.GetValue(f));
-                            f.DialogResult = DialogResult.OK;
-                        }));
-                        continue;
-                    }
-                    Action<Form> action;
-                    lock (answers)
-                    {
-                        if (!f.Visible || !answers.TryGetValue(type, out action)) continue;
-                        answers.Remove(type);
-                    }
-                    f.BeginInvoke(new Action(() => action(f)));
-                }
-            }
+            dialogs.Answer(f => f.GetType().Name == formType, action);
         }
 
         private object Call(string method, object sender, object e)

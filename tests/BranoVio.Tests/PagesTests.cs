@@ -34,12 +34,12 @@ namespace BranoVio.Tests
         private readonly string rx = Path.GetTempFileName();
         private readonly Form host = new Form { Width = 1100, Height = 720 };
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
-        private readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
-        private readonly List<string> messages = new List<string>();
-        private volatile bool answering = true;
+        private readonly DialogAnswerer dialogs = new DialogAnswerer(DialogResult.OK);
+        private readonly List<string> messages;
 
         public PagesTests()
         {
+            messages = dialogs.Messages;
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
             PClassAll.Language = 0;
             PClassAll.blStoreAlarm = "false";
@@ -69,12 +69,11 @@ namespace BranoVio.Tests
             Environment.SetEnvironmentVariable("CAN_STANDIN_RX", rx);
             Environment.SetEnvironmentVariable("CAN_STANDIN_TX", tx);
             Assert.Equal(1, CanApi.OpenPort("ZLG"));
-            new Thread(Answer) { IsBackground = true }.Start();
         }
 
         public void Dispose()
         {
-            answering = false;
+            dialogs.Dispose();
             host.Dispose();
             CanApi.ClosePort("ZLG");
             PClassAll.SystemStartStatus = false;
@@ -85,50 +84,9 @@ namespace BranoVio.Tests
             Directory.Delete(dir, true);
         }
 
-        // Dialogs opened by the page: each is given to the first waiting answer that takes it; message boxes are
-        // answered OK and their text kept.
-        private void Answer()
-        {
-            var seen = new HashSet<Form>();
-            while (answering)
-            {
-                Thread.Sleep(50);
-                Form[] open;
-                try { open = Application.OpenForms.Cast<Form>().ToArray(); }
-                catch (InvalidOperationException) { continue; }
-                foreach (Form f in open.Where(f => !seen.Contains(f)))
-                {
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        seen.Add(f);
-                        f.BeginInvoke(new Action(() =>
-                        {
-                            FieldInfo text = f.GetType().GetField("msgbox_text", Any);
-                            lock (messages) messages.Add(text == null ? f.Text : (string)text.GetValue(f));
-                            f.DialogResult = DialogResult.OK;
-                        }));
-                        continue;
-                    }
-                    lock (answers)
-                    {
-                        int i = answers.FindIndex(a => a.Key(f));
-                        if (i < 0) continue;
-                        Action<Form> act = answers[i].Value;
-                        answers.RemoveAt(i);
-                        seen.Add(f);
-                        f.BeginInvoke(new Action(() =>
-                        {
-                            try { act(f); }
-                            catch (Exception e) { lock (messages) messages.Add(e.ToString()); f.Close(); }
-                        }));
-                    }
-                }
-            }
-        }
-
         private void When(Func<Form, bool> which, Action<Form> act)
         {
-            lock (answers) answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(which, act));
+            dialogs.Answer(which, act);
         }
 
         // The next file dialog (Mono's CommonDialog form) is given this file name and accepted.
