@@ -129,7 +129,7 @@ namespace BranoVio.Tests
                     Field<Control>(f, "txtPassword").Text = "admin";
                     Click(f, "btnConfirm");
                 });
-                Call("ButChanageWindow_Click", NavItem("SysUserBar"), null);
+                OpenUserManagement();
                 Assert.True(openAfterWrongPassword);
                 Assert.Contains("UserName or password is err,please check it.", messages);
                 Assert.Equal("admin", PClassAll.LoginUserName);
@@ -145,7 +145,7 @@ namespace BranoVio.Tests
                     Field<DevExpress.XtraEditors.RadioGroup>(f, "radioAuthority").SelectedIndex = 0;
                     Click(f, "btnConfirm");
                 });
-                Call("ButChanageWindow_Click", NavItem("SysUserBar"), null);
+                OpenUserManagement();
                 Assert.Equal("3", Query(users, "select Level from UserManagement where UserName='mwtest' and UserPassword='pw1'"));
                 Assert.Equal(2, PClassAll.LoginUserLevel);
                 Assert.Equal("管理员: admin", Field<DevExpress.XtraBars.BarStaticItem>("barStaticUserText").Caption);
@@ -159,7 +159,7 @@ namespace BranoVio.Tests
                     Field<Control>(f, "txtChangeNewPW2").Text = "pw2";
                     Click(f, "btnConfirm");
                 });
-                Call("ButChanageWindow_Click", NavItem("SysUserBar"), null);
+                OpenUserManagement();
                 Assert.Contains("The password change is successful.", messages);
 
                 Answer("DevExpressUserManager_Main", f =>
@@ -169,7 +169,7 @@ namespace BranoVio.Tests
                     Field<Control>(f, "txtPassword").Text = "pw2";
                     Click(f, "btnConfirm");
                 });
-                Call("ButChanageWindow_Click", NavItem("SysUserBar"), null);
+                OpenUserManagement();
                 Assert.Equal("mwtest", PClassAll.LoginUserName);
                 Assert.Equal("普通用户: mwtest", Field<DevExpress.XtraBars.BarStaticItem>("barStaticUserText").Caption);
             }
@@ -254,6 +254,14 @@ namespace BranoVio.Tests
         private static T Field<T>(object owner, string name)
         {
             return (T)Field(owner, name);
+        }
+
+        // The user dialog as the navigation item opens it; the kept dialog is disposed after each use, so the next
+        // opening creates it again and the dialog answerer meets a new form each time.
+        private void OpenUserManagement()
+        {
+            Call("ButChanageWindow_Click", NavItem("SysUserBar"), null);
+            Field<Form>("devExpressUserManagerMain").Dispose();
         }
 
         private T Field<T>(string name)

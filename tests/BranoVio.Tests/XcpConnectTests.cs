@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CANBus;
+using GalviZo;
+using XcpDll;
+using Xunit;
+using ExcelValue = BranoVio.DevExpressMonitor_Page_CtrCmd.ExcelValue;
+
+namespace BranoVio.Tests
+{
+    // The XCP jobs of the control page on the CAN stand-in: the page's frames are read back from the
+    // CAN_STANDIN_TX file, and each one is answered as the receive thread would (XCP_ReceiveData and
+    // XCP_ReceiveDataFlag = 1), a little after it went out, while the page waits for it.
+    [Collection("CAN bus")]
+    public class XcpConnectTests : IDisposable
+    {
+        private const string A2l = @"/begin PROJECT P """" /begin MODULE M """"
+  /begin MOD_COMMON """" BYTE_ORDER MSB_FIRST /end MOD_COMMON
+  /begin COMPU_METHOD CM_V """" LINEAR ""%6.3"" ""V"" COEFFS_LINEAR 0.001 0 /end COMPU_METHOD
+  /begin RECORD_LAYOUT RL_W FNC_VALUES 1 UWORD COLUMN_DIR DIRECT /end RECORD_LAYOUT
+  /begin MEASUREMENT CellVoltageMax """" UWORD CM_V 1 100 0 5 ECU_ADDRESS 0x20001000 /end MEASUREMENT
+  /begin CHARACTERISTIC VoltageLimit """" VALUE 0x20002000 RL_W 0 CM_V 0 5 /end CHARACTERISTIC
+/end MODULE /end PROJECT
+";
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private readonly string tx = Path.GetTempFileName();
+        private readonly string rx = Path.GetTempFileName();
+        private readonly DevExpressMonitor_Page_CtrCmd page = new DevExpressMonitor_Page_CtrCmd();
+        private readonly Form host = new Form();
+        private readonly DialogAnswerer dialogs = new DialogAnswerer(DialogResult.OK);
+        private readonly Thread feeder;
+        private volatile bool feeding = true;
+        // The data bytes (after the PID FF) of the reply to the next SHORT_UPLOAD.
+        private volatile byte[] uploadReply = { 0x0E, 0x42 };
+
+        public XcpConnectTests()
+        {
+            Environment.SetEnvironmentVariable("CAN_STANDIN_RX", rx);
+            Environment.SetEnvironmentVariable("CAN_STANDIN_TX", tx);
+            Assert.Equal(1, CanApi.OpenPort("ZLG"));
+            PClassAll.Language = 0;
+            PClassMCAN_MBMS._RunSystem = true;
+            PClassMCAN_MBMS._RunTime = false;
+            PClassMCAN_MBMS.Save_XCP_ASC_Flag = false;
+            PClassMCAN_MBMS.XCP_ReceiveDataFlag = 0;
+            FormPublicValue.XCP_CaliChooseFlag = false;
+            FormPublicValue.XCP_CaliExcelFlag = false;
+            FormPublicValue.Send_Arry_Flag = false;
+            FormPublicValue.ListChooseXCP_Value = new List<ExcelValue>();
+            FormPublicValue.ListExcelValue = new List<ExcelValue>();
+
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, A2l);
+            var data = new XcpData();
+            new XcpHelper(data).AnalyzeXcpFile(path, 1);
+            File.Delete(path);
+            Field("CaliA2LDatas", data);
+            Field("byte_order_msb", "BYTE_ORDER_MSB_MOTO");
+
+            page.TopLevel = false;
+            page.FormBorderStyle = FormBorderStyle.None;
+            page.Dock = DockStyle.Fill;
+            page.Parent = host;
+            host.Show();
+            page.Visible = true;
+            // The XCP page loads Data\XCP\Setting\set.ini (TX 7E0, RX 7E1, 100 ms) and starts timerXCP.
+            var tabs = Get<DevExpress.XtraBars.Navigation.TabPane>("tabPane1");
+            tabs.SelectedPage = Get<DevExpress.XtraBars.Navigation.TabNavigationPage>("XCP");
+            Application.DoEvents();
+            Get<TabControl>("tabControl8").SelectedIndex = 0;
+            feeder = new Thread(Answer) { IsBackground = true };
+            feeder.Start();
+        }
+
+        public void Dispose()
+        {
+            Field("XCP_readChooseFlag", false);
+            Field("XCP_readExcelFlag", false);
+            feeding = false;
+            feeder.Join();
+            var send = (Thread)typeof(DevExpressMonitor_Page_CtrCmd).GetField("XCP_Connect_Send_Thread", Private).GetValue(page);
+            if (send != null) send.Join(3000);
+            dialogs.Dispose();
+            host.Dispose();
+            CanApi.ClosePort("ZLG");
+            PClassMCAN_MBMS._RunSystem = false;
+            File.Delete(tx);
+            File.Delete(rx);
+        }
+
+        private T Get<T>(string name) { return (T)typeof(DevExpressMonitor_Page_CtrCmd).GetField(name, Private | BindingFlags.Public).GetValue(page); }
+        private void Field(string name, object value) { typeof(DevExpressMonitor_Page_CtrCmd).GetField(name, Private).SetValue(page, value); }
+
+        private void Click(string button)
+        {
+            typeof(Control).GetMethod("OnClick", Private).Invoke(Get<Control>(button), new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        private string[] Sent()
+        {
+            string text = File.ReadAllText(tx);
+            return text.Substring(0, text.LastIndexOf('\n') + 1).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        private static void WaitFor(Func<bool> done, int ms = 8000)
+        {
+            for (int t = 0; t < ms && !done(); t += 20)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        // The slave: a positive reply (FF) to every command sent on 7E0, with the upload data for SHORT_UPLOAD.
+        private void Answer()
+        {
+            int answered = 0;
+            while (feeding)
+            {
+                string[] sent = Sent();
+                for (; answered < sent.Length; answered++)
+                {
+                    string[] bytes = sent[answered].Split(' ');
+                    if (bytes[0] != "7E0") continue;
+                    var reply = new byte[8];
+                    reply[0] = 0xFF;
+                    if (bytes[1] == "F4") uploadReply.CopyTo(reply, 1);
+                    Thread.Sleep(30);   // the page clears the flag right after sending, then waits up to 1 s
+                    PClassMCAN_MBMS.XCP_ReceiveData = reply;
+                    PClassMCAN_MBMS.XCP_ReceiveDataFlag = 1;
+                }
+                Thread.Sleep(5);
+            }
+        }
+
+        private DataGridViewRow Watch(string name, string address, string cali)
+        {
+            FormPublicValue.ListChooseXCP_Value.Add(new ExcelValue { Name = name, Length = 2, Factor = 0.001, Offset = 0, Address = address, ReadOrnot = true, Dim = 1 });
+            var grid = Get<DataGridView>("dgv_ChooseXCP_Name");
+            grid.Rows.Add();
+            DataGridViewRow row = grid.Rows[grid.RowCount - 1];
+            row.Cells[0].Value = name;
+            row.Cells[2].Value = cali;
+            return row;
+        }
+
+        [Fact]
+        public void ConnectMeasureDisconnect_GridFollowsTheUploadedValues()
+        {
+            DataGridViewRow row = Watch("CellVoltageMax", "20001000", null);
+            Click("bt_CXP_connect");
+            WaitFor(() => Get<Control>("bt_CXP_connect").Text == "Disconnect");
+            Assert.Equal(0x7E0u, FormPublicValue.XCP_TXID);
+            Assert.Equal(0x7E1u, FormPublicValue.XCP_RXID);
+
+            // 0x0E42 * 0.001 V, shown by timerXCP in the watch list's value column
+            WaitFor(() => Convert.ToString(row.Cells[1].Value) == "3.65");
+            uploadReply = new byte[] { 0x0E, 0x74 };
+            WaitFor(() => Convert.ToString(row.Cells[1].Value) == "3.7");
+            Assert.StartsWith("已连接，读取中", Get<Control>("tb_XCP_ShowConnectState").Text);
+
+            Click("bt_CXP_connect");
+            Assert.Equal("Connect", Get<Control>("bt_CXP_connect").Text);
+            Assert.Equal("连接已断开", Get<Control>("tb_XCP_ShowConnectState").Text);
+            string[] sent = Sent();
+            Assert.Equal("7E0 FF 00 00 00 00 00 00 00", sent[0]);
+            Assert.Equal("7E0 FE 00 00 00 00 00 00 00", sent[sent.Length - 1]);
+            Assert.True(sent.Length >= 4);
+            Assert.All(sent.Skip(1).Take(sent.Length - 2), l => Assert.Equal("7E0 F4 02 00 00 20 00 10 00", l));
+        }
+
+        [Fact]
+        public void CalibrateOneValue_SendsSetMtaThenDownload()
+        {
+            // Connected, with polling not running: only the calibration talks on the bus.
+            FormPublicValue.XCP_TXID = 0x7E0;
+            FormPublicValue.XCP_RXID = 0x7E1;
+            Field("XCP_readChooseFlag", true);
+            DataGridViewRow row = Watch("VoltageLimit", "20002000", "3.65");
+            var grid = Get<DataGridView>("dgv_ChooseXCP_Name");
+            grid.ClearSelection();
+            row.Selected = true;
+            Assert.Same(row, Assert.Single(grid.SelectedRows.Cast<DataGridViewRow>()));
+
+            Click("bt_XCP_Cali");
+            Assert.True(FormPublicValue.XCP_CaliChooseFlag);
+            WaitFor(() => !FormPublicValue.XCP_CaliChooseFlag);
+            // SET_MTA: length 2, address 0x20002000 Motorola; DOWNLOAD: 3.65 / 0.001 = 3650 = 0x0E42, its two bytes first.
+            Assert.Equal(new[] { "7E0 F6 02 00 00 20 00 20 00", "7E0 F0 02 0E 42 00 00 00 00" }, Sent());
+            Assert.Equal("3.65", FormPublicValue.ListChooseXCP_Value[0].CaliValue);
+            WaitFor(() => Get<ListBox>("lb_XCP_Log").Items.Cast<object>().Any(i => i.ToString().EndsWith("标定成功")));
+        }
+    }
+}
