@@ -324,6 +324,7 @@ namespace BranoVio
                                     powerorder = Convert.ToUInt16(TempData[0] * 256 + TempData[1]);
                                     PClassAll.powerOrder = (byte)(TempData[0] * 256 + TempData[1]);
                                 }
+                                Relay(powerorder); //线束连接释放
                             }
                             else
                             {  
