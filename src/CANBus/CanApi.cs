@@ -157,7 +157,7 @@ namespace CANBus
                 {
                     case "ZLG":
                         //等待接收到数据
-                        ZLGCAN.VCI_ERR_INFO ErrInfo = new ZLGCAN.VCI_ERR_INFO();
+                        VCI_ERR_INFO ErrInfo = new VCI_ERR_INFO();
                         // Reads at most 499 frames into the 500-slot buffer and waits up to 200
                         // ms.
                         uint revCount = ZLGCAN.VCI_Receive(ZLGCAN.DeviceType, ZLGCAN.DeviceNo, ZLGCAN.CanIndex, _RevframeInfos, 499, 200);
@@ -233,7 +233,7 @@ namespace CANBus
                         }
                         break;
                     case "ECAN":
-                        ECAN.VCI_ERR_INFO ecanErrInfo = new ECAN.VCI_ERR_INFO();
+                        VCI_ERR_INFO ecanErrInfo = new VCI_ERR_INFO();
                         // ECAN waits up to 2000 ms. A zero count also resets and restarts the
                         // channel, so an idle bus restarts it on every call.
                         revCount = (uint)ECAN.Receive(ECAN.DeviceType, ECAN.DeviceNo, ECAN.CanIndex, _RevframeInfos2, 499, 2000);

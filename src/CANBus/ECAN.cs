@@ -36,15 +36,6 @@ namespace CANBus
             public byte[] Reserved;
         }
 
-        public struct VCI_ERR_INFO
-        {
-            public uint ErrCode;
-            public byte Passive_ErrData1;
-            public byte Passive_ErrData2;
-            public byte Passive_ErrData3;
-            public byte ArLost_ErrData;
-        }
-
         [DllImport("ECanVci.dll")]
         public static extern ECANStatus OpenDevice(uint DeviceType, uint DeviceInd, uint Reserved);
         [DllImport("ECanVci.dll")]

@@ -24,7 +24,7 @@ namespace DevExpress.XtraCharts
     public class ChartElement : ISupportInitialize
     {
         internal ChartControl Chart;
-        protected void Changed() { Chart?.Changed(); }
+        internal void Changed() { Chart?.Changed(); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -103,7 +103,6 @@ namespace DevExpress.XtraCharts
         public string Name { get { return name; } set { name = value; Changed(); } }
         public SeriesPointCollection Points { get; }
         public CrosshairTextOptions CrosshairTextOptions { get; } = new CrosshairTextOptions();
-        internal new void Changed() { base.Changed(); }
     }
 
     public class SeriesCollection : IEnumerable<Series>
@@ -214,7 +213,6 @@ namespace DevExpress.XtraCharts
             Controls.Add(graph);
             Series = new SeriesCollection(this);
             Titles = new ChartTitleCollection(this);
-            Legend.Chart = this;
             graph.GraphPane.IsFontsScaled = false;
             graph.GraphPane.Title.IsVisible = false;
             graph.GraphPane.XAxis.Title.IsVisible = false;

@@ -113,11 +113,10 @@ namespace Microsoft.Office.Interop.Excel
         public string Name { get; set; }
         internal readonly Range Cells = new Range();
 
-        /// <summary>The rectangle between two cells of this sheet.</summary>
+        /// <summary>The rectangle between two cells of this sheet, from cell1 on (a block written to it fills it).</summary>
         public Range get_Range(object cell1, object cell2)
         {
             var a = (Range)cell1;
-            var b = (Range)cell2;
             return new Range(Cells, a.Row, a.Column);
         }
     }

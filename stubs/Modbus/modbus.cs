@@ -9,14 +9,10 @@ public class modbus
 {
     private SerialPort sp = new SerialPort();
 
-    /// <summary>Text of the last result, e.g. "Read successful" or the reason of a failure.</summary>
-    public string modbusStatus;
-
     public bool Open(string portName, int baudRate, int databits, Parity parity, StopBits stopBits)
     {
         if (sp.IsOpen)
         {
-            modbusStatus = portName + " already opened";
             return false;
         }
         try
@@ -30,12 +26,10 @@ public class modbus
             sp.WriteTimeout = 1000;
             sp.Open();
         }
-        catch (Exception err)
+        catch (Exception)
         {
-            modbusStatus = "Error opening " + portName + ": " + err.Message;
             return false;
         }
-        modbusStatus = portName + " opened successfully";
         return true;
     }
 
@@ -43,24 +37,21 @@ public class modbus
     {
         if (!sp.IsOpen)
         {
-            modbusStatus = "Port not open";
             return false;
         }
         try
         {
             sp.Close();
         }
-        catch (Exception err)
+        catch (Exception)
         {
-            modbusStatus = "Error closing " + sp.PortName + ": " + err.Message;
             return false;
         }
-        modbusStatus = sp.PortName + " closed successfully";
         return true;
     }
 
     /// <summary>Modbus CRC-16 of the first length bytes.</summary>
-    public static ushort CRC16(byte[] data, int length)
+    private static ushort CRC16(byte[] data, int length)
     {
         ushort crc = 0xFFFF;
         for (int i = 0; i < length; i++)
@@ -84,7 +75,6 @@ public class modbus
         }
         if (reply[2] != 2 * count)
         {
-            modbusStatus = "Wrong byte count";
             return false;
         }
         if (values == null || values.Length < count)
@@ -95,7 +85,6 @@ public class modbus
         {
             values[i] = (short)((reply[3 + 2 * i] << 8) | reply[4 + 2 * i]);
         }
-        modbusStatus = "Read successful";
         return true;
     }
 
@@ -138,11 +127,9 @@ public class modbus
         {
             if (reply[i] != request[i])
             {
-                modbusStatus = "Reply does not echo the request";
                 return false;
             }
         }
-        modbusStatus = "Write successful";
         return true;
     }
 
@@ -151,7 +138,6 @@ public class modbus
     {
         if (!sp.IsOpen)
         {
-            modbusStatus = "Serial port not open";
             return null;
         }
         byte[] reply = new byte[expected];
@@ -170,25 +156,21 @@ public class modbus
                 }
             }
         }
-        catch (Exception err)
+        catch (Exception)
         {
-            modbusStatus = "Error in transaction: " + err.Message;
             return null;
         }
         ushort crc = CRC16(reply, expected - 2);
         if (reply[expected - 2] != (byte)crc || reply[expected - 1] != (byte)(crc >> 8))
         {
-            modbusStatus = "CRC error";
             return null;
         }
         if (reply[0] != request[0] || (reply[1] & 0x7F) != request[1])
         {
-            modbusStatus = "Reply from another address or function";
             return null;
         }
         if ((reply[1] & 0x80) != 0)
         {
-            modbusStatus = "Exception code " + reply[2];
             return null;
         }
         return reply;

@@ -125,13 +125,15 @@ namespace XcpDll
             }
 
             List<A2l_Characteristic> characteristics = new List<A2l_Characteristic>();
+            // A RECORD_LAYOUT name stands for the data type of its FNC_VALUES.
+            string DataType(string layout) => layout != null && layouts.TryGetValue(layout, out string type) ? type : layout;
             // CHARACTERISTIC Name LongIdentifier Type Address Deposit MaxDiff Conversion Lower Upper ...
             foreach (A2lBlock ch in root.All("CHARACTERISTIC"))
             {
                 A2l_Characteristic c = new A2l_Characteristic();
                 c.name = ch.Arg(0);
                 c.address = Address(ch.Arg(3));
-                c.recordLayout = ch.Arg(4) != null && layouts.ContainsKey(ch.Arg(4)) ? layouts[ch.Arg(4)] : ch.Arg(4);
+                c.recordLayout = DataType(ch.Arg(4));
                 c.conversionMethod = ch.Arg(6);
                 List<A2lBlock> axes = ch.Blocks.FindAll(b => b.Keyword == "AXIS_DESCR");
                 if (ch.Arg(2) == "VALUE")
@@ -167,7 +169,7 @@ namespace XcpDll
                 A2l_Characteristic c = new A2l_Characteristic();
                 c.name = ap.Arg(0);
                 c.address = Address(ap.Arg(2));
-                c.recordLayout = ap.Arg(4) != null && layouts.ContainsKey(ap.Arg(4)) ? layouts[ap.Arg(4)] : ap.Arg(4);
+                c.recordLayout = DataType(ap.Arg(4));
                 c.conversionMethod = ap.Arg(6);
                 c.dim = (int)Number(ap.Arg(7));
                 characteristics.Add(c);
