@@ -23,11 +23,6 @@ namespace BranoVio
         public const byte IEC_104_ONCE_YC_COUNT = 30;      //每帧遥测个数 (3字节地址+4字节浮点+1字节QDS)
         public const int IEC_104_MAX_LINK = 255;
         public const int IEC_104_T1 = 15000;               //发送I帧后等待确认的超时 ms
-        /// <summary>
-        /// 测量值，短浮点数 is type 13 in the standard; iec61850ServerA.TypeID numbers types 2..9 one by one and
-        /// gives it 7 (M_SP_NA_1 = 1 and C_IC_NA_1 = 100 there are right).
-        /// </summary>
-        public const byte M_ME_NC_1 = 13;
 
         //传送原因
         public const byte COT_SPONT = 3;                   //突发
@@ -127,7 +122,7 @@ namespace BranoVio
                         {
                             List<KeyValuePair<int, string>> point = new List<KeyValuePair<int, string>>();
                             point.Add(new KeyValuePair<int, string>(RegCount, value));
-                            SendIFrame(i, PointAsdu(point, RegCount <= 16384, COT_SPONT, 0, iec104StructA[i].CommonAsduAddress));
+                            SendIFrame(i, PointAsdu(point, RegCount < iec61850ServerA.YC_INTERVAL_ADDR, COT_SPONT, 0, iec104StructA[i].CommonAsduAddress));
                             if (iec61850ServerA.iec61850State == "NULL")
                             {
                                 iec61850ServerA.iec61850State = "PersonCall";
@@ -250,8 +245,8 @@ namespace BranoVio
             SendIFrame(n, mirror);
 
             List<KeyValuePair<int, string>> points = LanServer104DataDictionaryA.OrderBy(p => p.Key).ToList();
-            List<KeyValuePair<int, string>> yx = points.Where(p => p.Key <= 16384).ToList();
-            List<KeyValuePair<int, string>> yc = points.Where(p => p.Key > 16384).ToList();
+            List<KeyValuePair<int, string>> yx = points.Where(p => p.Key < iec61850ServerA.YC_INTERVAL_ADDR).ToList();
+            List<KeyValuePair<int, string>> yc = points.Where(p => p.Key >= iec61850ServerA.YC_INTERVAL_ADDR).ToList();
             for (int i = 0; i < yx.Count; i += IEC_104_ONCE_YX_COUNT)
             {
                 SendIFrame(n, PointAsdu(yx.Skip(i).Take(IEC_104_ONCE_YX_COUNT).ToList(), true, COT_INROGEN, originator, iec104StructA[n].CommonAsduAddress));
@@ -274,7 +269,7 @@ namespace BranoVio
         {
             int size = yx ? 4 : 8;
             byte[] asdu = new byte[IEC_104_ASDU_HEAD + points.Count * size];
-            asdu[0] = yx ? (byte)iec61850ServerA.TypeID.M_SP_NA_1 : M_ME_NC_1;
+            asdu[0] = (byte)(yx ? iec61850ServerA.TypeID.M_SP_NA_1 : iec61850ServerA.TypeID.M_ME_NC_1);
             asdu[1] = (byte)points.Count;
             asdu[2] = cause;
             asdu[3] = originator;

@@ -20,11 +20,6 @@ namespace BranoVio
         private byte[] rxBuf;
         private int rxIndex;
         private byte rxSN;
-        /// <summary>
-        /// Last whole message received and the identifier it came on.
-        /// </summary>
-        private byte[] rxMessage;
-        private uint rxMessageID;
 
         public void Receive_Message(can_frame frame)
         {
@@ -34,9 +29,7 @@ namespace BranoVio
                     int sfLen = frame.Data[0] & 0x0F;
                     if (sfLen > 0 && sfLen <= 7)
                     {
-                        byte[] message = new byte[sfLen];
-                        Array.Copy(frame.Data, 1, message, 0, sfLen);
-                        Received(frame.ID, message);
+                        Received(frame.ID);
                     }
                     break;
                 case eN_PCI.N_PCI_FF:
@@ -63,7 +56,7 @@ namespace BranoVio
                     rxIndex += cfLen;
                     rxSN = (byte)((rxSN + 1) & 0x0F);
                     if (rxIndex >= rxBuf.Length)
-                        Received(rxID, rxBuf);
+                        Received(rxID);
                     break;
                 default:
                     // Flow control belongs to the sender and the receiver it talks to.
@@ -71,10 +64,11 @@ namespace BranoVio
             }
         }
 
-        private void Received(uint id, byte[] message)
+        /// <summary>
+        /// A whole message came in on id; nothing here reads its bytes, only the end of the wait.
+        /// </summary>
+        private void Received(uint id)
         {
-            rxMessageID = id;
-            rxMessage = message;
             // A single frame on another identifier does not end a segmented message under way.
             if (state == eIsotpState.ISOTP_WAIT_DATA && id != rxID)
                 return;

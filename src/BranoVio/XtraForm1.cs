@@ -13,9 +13,9 @@ namespace BranoVio
     public partial class XtraForm1 : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// One signal list array (one list per unit) and the grid that shows it.
+        /// One signal list array (one list per unit) and the grid that shows it; the PCS page uses it too.
         /// </summary>
-        private class CoolingTable
+        internal class CoolingTable
         {
             public List<CanSigModel>[] Lists;
             public DataGridView Grid;
@@ -24,6 +24,27 @@ namespace BranoVio
             public List<int> Rows = new List<int>();
             /// <summary>Row labels: [0] Chinese, [1] English, each with its unit.</summary>
             public List<string[]> ItemsStr = new List<string[]>();
+
+            /// <summary>The shown value of each signal of each unit, in the language of PClassAll.Language.</summary>
+            public void Show()
+            {
+                for (int j = 0; j < Rows.Count; j++)
+                {
+                    for (int i = 0; i < Lists.Length; i++)
+                    {
+                        CanSigModel model = Lists[i][Rows[j]];
+                        Table.Rows[j][i + 1] = PClassAll.Language == 0 ? model.ShowValue : model.ShowValue_EN;
+                    }
+                }
+            }
+
+            public void Label(bool english)
+            {
+                for (int j = 0; j < Rows.Count; j++)
+                {
+                    Table.Rows[j][0] = ItemsStr[j][english ? 1 : 0];
+                }
+            }
         }
 
         private CoolingTable[] coolingTables;
@@ -45,7 +66,7 @@ namespace BranoVio
         /// 显示数据表格: "Items" plus one column per unit ("SBMU01", ...); no rows if unit 0 has no list (no
         /// signal table file in the project).
         /// </summary>
-        private CoolingTable InitDisplayDataTable(List<CanSigModel>[] lists, string unitName, DataGridView grid)
+        internal static CoolingTable InitDisplayDataTable(List<CanSigModel>[] lists, string unitName, DataGridView grid)
         {
             CoolingTable t = new CoolingTable { Lists = lists, Grid = grid };
             t.Table.Columns.Add(new DataColumn("Items", typeof(String)));
@@ -84,14 +105,7 @@ namespace BranoVio
         {
             foreach (CoolingTable t in coolingTables)
             {
-                for (int j = 0; j < t.Rows.Count; j++)
-                {
-                    for (int i = 0; i < t.Lists.Length; i++)
-                    {
-                        CanSigModel model = t.Lists[i][t.Rows[j]];
-                        t.Table.Rows[j][i + 1] = PClassAll.Language == 0 ? model.ShowValue : model.ShowValue_EN;
-                    }
-                }
+                t.Show();
             }
         }
 
@@ -107,10 +121,7 @@ namespace BranoVio
             tabNavigationPageAlarm.Caption = english ? "Cooling Alarm" : "液冷告警";
             foreach (CoolingTable t in coolingTables)
             {
-                for (int j = 0; j < t.Rows.Count; j++)
-                {
-                    t.Table.Rows[j][0] = t.ItemsStr[j][english ? 1 : 0];
-                }
+                t.Label(english);
             }
         }
     }
