@@ -18,8 +18,7 @@ namespace BranoVio.Tests
     [Collection("CAN bus")]
     public class ControlPageTests : IDisposable
     {
-        private readonly string tx = Path.GetTempFileName();
-        private readonly string rx = Path.GetTempFileName();
+        private readonly CanStandIn can;
         private readonly DevExpressMonitor_Page_CtrCmd page;
         private readonly Form host = new Form();
         private readonly DialogAnswerer dialogs = new DialogAnswerer(DialogResult.Yes);
@@ -27,9 +26,7 @@ namespace BranoVio.Tests
 
         public ControlPageTests()
         {
-            Environment.SetEnvironmentVariable("CAN_STANDIN_RX", rx);
-            Environment.SetEnvironmentVariable("CAN_STANDIN_TX", tx);
-            Assert.Equal(1, CanApi.OpenPort("ZLG"));
+            can = new CanStandIn();
             PClassAll.Language = 0;
             PClassMCAN.SbmuNum = 2;
             PClassMCAN.CscNum = 3;
@@ -46,23 +43,15 @@ namespace BranoVio.Tests
             messages = dialogs.Messages;
 
             page = new DevExpressMonitor_Page_CtrCmd();
-            page.TopLevel = false;
-            page.FormBorderStyle = FormBorderStyle.None;
-            page.Dock = DockStyle.Fill;
-            page.Parent = host;
-            host.Show();
-            page.Visible = true;
-            Application.DoEvents();
-            File.WriteAllText(tx, "");
+            TestKit.Host(page, host);
+            File.WriteAllText(can.Tx, "");
         }
 
         public void Dispose()
         {
             dialogs.Dispose();
             host.Dispose();
-            CanApi.ClosePort("ZLG");
-            File.Delete(tx);
-            File.Delete(rx);
+            can.Dispose();
         }
 
         private static List<CanSigModel> Relays(string pos, string neg)
@@ -82,31 +71,9 @@ namespace BranoVio.Tests
         }
 
         // Every message box is answered Yes (or OK) and its text kept.
-        private T Field<T>(string name)
-        {
-            return (T)typeof(DevExpressMonitor_Page_CtrCmd).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(page);
-        }
+        private T Field<T>(string name) => TestKit.Get<T>(page, name);
 
-        private void Click(string button)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(button), new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
-
-        private string[] Sent()
-        {
-            return File.ReadAllLines(tx);
-        }
-
-        private void WaitFor(Func<bool> done, int ms = 5000)
-        {
-            for (int t = 0; t < ms && !done(); t += 20)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done());
-        }
+        private void Click(string button) => TestKit.Click(Field<Control>(button));
 
         private static string Unlock(string id, string addr) => id + " " + addr + " 02 66 12 34 43 21 00";
 
@@ -132,7 +99,7 @@ namespace BranoVio.Tests
             Assert.True(ThreadClass.blStopHvOutput);
             Assert.Equal(0x117F91u, ThreadClass.HVOutputCommand[0].ID);
             ThreadClass.getTransmitStatue(ThreadClass.HVOutputCommand, 0, 1);
-            Assert.Equal(new[] { "117F91 04 00 00 00 00 00 00 00" }, Sent());
+            Assert.Equal(new[] { "117F91 04 00 00 00 00 00 00 00" }, can.Sent());
             Click("simpleButtonHVOFF");
             Assert.Equal(new byte[8], ThreadClass.HVOutputCommand[0].Data);
             Click("simpleButtonHVSTOP");
@@ -148,7 +115,7 @@ namespace BranoVio.Tests
             byte fan = CRC8.Crc8_ComputeCrc(0x1127FEE, new byte[] { 0, 0, 0x40, 0, 0, 0, 0, 0x41 }, 1, 7);
             byte heat = CRC8.Crc8_ComputeCrc(0x1127FEE, new byte[] { 0, 0, 0x20, 0, 0, 0, 0, 0x41 }, 1, 7);
             Assert.Equal(Enumerable.Repeat("1127FEE " + fan.ToString("X2") + " 00 40 00 00 00 00 41", 3)
-                .Concat(Enumerable.Repeat("1127FEE " + heat.ToString("X2") + " 00 20 00 00 00 00 41", 3)), Sent());
+                .Concat(Enumerable.Repeat("1127FEE " + heat.ToString("X2") + " 00 20 00 00 00 00 41", 3)), can.Sent());
         }
 
         [Fact]
@@ -171,7 +138,7 @@ namespace BranoVio.Tests
         {
             Field<ComboBox>("comboBoxEditTankNo").SelectedIndex = 1;
             Click("btnCSCAddressSet");
-            Assert.Equal(new[] { Unlock("11017FEE", "41"), "11017FEE 41 02 01 00 00 00 00 00", "11017FEE 41 02 55 00 00 00 00 00" }, Sent());
+            Assert.Equal(new[] { Unlock("11017FEE", "41"), "11017FEE 41 02 01 00 00 00 00 00", "11017FEE 41 02 55 00 00 00 00 00" }, can.Sent());
             PClassMCAN_SBMS.CscCodeResults[0].CSCFaultCode = 2;
             PClassMCAN_SBMS.CscCodeResults[0].CSCFaultNo = 5;
             PClassAll.CSCCodeFrameReceive = true;
@@ -195,7 +162,7 @@ namespace BranoVio.Tests
                 expected.AddRange(Enumerable.Repeat("1101AAEE 02 " + code + " 00 00 00 00 00", 5));
                 expected.Add("1101AAEE 02 55 00 00 00 00 00 00");
             }
-            Assert.Equal(expected, Sent());
+            Assert.Equal(expected, can.Sent());
             PClassMCAN_MBMS.TMS_Response = true;
             PClassMCAN_MBMS.TMS_Succeed = true;
             page.DisplayData();
@@ -208,9 +175,9 @@ namespace BranoVio.Tests
             Click("simpleButtonOneKeyEncoding");
             Thread.Sleep(1500);
             PClassMCAN_MBMS.sbmuOneKeyEncoding = 10;
-            WaitFor(() => Field<TextBox>("textBoxOneKeyEncoding").Text != "", 15000);
+            TestKit.WaitFor(() => Field<TextBox>("textBoxOneKeyEncoding").Text != "", 15000);
             Assert.Equal("编码成功！", Field<TextBox>("textBoxOneKeyEncoding").Text);
-            Assert.Equal(Enumerable.Repeat("11067FEE 01 00 00 00 00 00 00 00", 10), Sent());
+            Assert.Equal(Enumerable.Repeat("11067FEE 01 00 00 00 00 00 00 00", 10), can.Sent());
         }
 
         [Fact]
@@ -221,14 +188,14 @@ namespace BranoVio.Tests
                 Field<Control>(boxes[i]).Text = (10 * (i + 1)).ToString();
             var feeder = new Thread(() =>
             {
-                for (int i = 0; i < 300 && !File.ReadAllText(tx).Contains("1101AAEE 02 55"); i++)
+                for (int i = 0; i < 300 && !File.ReadAllText(can.Tx).Contains("1101AAEE 02 55"); i++)
                     Thread.Sleep(10);
                 PClassMCAN_MBMS.MacAdress = new byte[] { 10, 20, 30, 40, 50, 60 };
             });
             feeder.Start();
             Click("simpleButtonMACSet");
-            Assert.Contains("1101AAEE 02 0D 0A 14 1E 28 32 3C", Sent());
-            WaitFor(() => { lock (messages) return messages.Contains("MAC设置成功！"); });
+            Assert.Contains("1101AAEE 02 0D 0A 14 1E 28 32 3C", can.Sent());
+            TestKit.WaitFor(() => { lock (messages) return messages.Contains("MAC设置成功！"); });
         }
 
         [Fact]
@@ -264,14 +231,14 @@ namespace BranoVio.Tests
             Click("btnSetVoltageAmp");
             Click("btnVoltageAdjust");
             Click("btnExitDebug");
-            string[] sent = Sent();
+            string[] sent = can.Sent();
             Assert.Equal(new[] { "11017FEE 41 02 04 01 5F 00 00 00", "11017FEE 41 02 06 5A 00 00 00 00", "11017FEE 41 02 07 03 00 00 00 00",
                 "11017FEE 41 02 05 00 00 00 00 00" }, sent.Where((l, i) => i % 3 == 1 && i < 12));
             Assert.Equal(Enumerable.Repeat("11017FEE 41 02 55 00 00 00 00 00", 3), sent.Skip(12));
             PClassMCAN_SBMS.KBValueSBMS[0].Vol_Adjust_Result = 1;
             PClassMCAN_SBMS.KBValueSBMS[1].Vol_Adjust_Result = 0;
             page.DisplayData();
-            WaitFor(() => { lock (messages) return messages.Contains("电压校准:1 个柜成功，1 个柜失败"); });
+            TestKit.WaitFor(() => { lock (messages) return messages.Contains("电压校准:1 个柜成功，1 个柜失败"); });
         }
 
         [Fact]
@@ -288,8 +255,8 @@ namespace BranoVio.Tests
             Click("btnBalanceBaseOnVoltage");
             Click("btnBalanceExit");
             Assert.Equal(new[] { "11017FEE 42 02 02 01 02 04 02 1E", "11017FEE 42 02 02 02 00 00 00 00", "11017FEE 42 02 02 03 E4 0C 00 00",
-                "11017FEE 42 02 02 00 00 00 00 00" }, Sent().Where((l, i) => i % 2 == 1));
-            Assert.All(Sent().Where((l, i) => i % 2 == 0), l => Assert.Equal(Unlock("11017FEE", "42"), l));
+                "11017FEE 42 02 02 00 00 00 00 00" }, can.Sent().Where((l, i) => i % 2 == 1));
+            Assert.All(can.Sent().Where((l, i) => i % 2 == 0), l => Assert.Equal(Unlock("11017FEE", "42"), l));
             lock (messages) Assert.Equal("是否开启强制均衡？", messages[0]);
         }
 
@@ -306,7 +273,7 @@ namespace BranoVio.Tests
             Field<ComboBox>("comboBoxPort").SelectedIndex = 3;
             Field<ComboBox>("comboBoxType").SelectedIndex = 1;
             Click("simpleButton1");
-            var sent = Sent().ToList();
+            var sent = can.Sent().ToList();
             Assert.Equal(5, sent.Count(l => l == "127F91 00 00 FF 00 00 00 00 00"));
             Assert.Equal(5, sent.Count(l => l == "127F92 00 00 FF 00 00 00 00 00"));
             Assert.Equal(3, sent.Count(l => l == "1101AAEE 02 04 FF 00 00 00 00 00"));
@@ -321,7 +288,7 @@ namespace BranoVio.Tests
         {
             Field<ComboBox>("comboBoxEditTankNo2").SelectedIndex = 1;
             Click("btnReadRelayInsideVoltage");
-            Assert.Equal(new[] { "11017FEE 42 01 66 12 34 43 21 00", "11017FEE 42 01 0A 00 00 00 00 00" }, Sent());
+            Assert.Equal(new[] { "11017FEE 42 01 66 12 34 43 21 00", "11017FEE 42 01 0A 00 00 00 00 00" }, can.Sent());
             PClassMCAN_SBMS.SBMU_DebugData[1].RelayInsideVoltage = 12.5;
             PClassAll.DebugDataReceiveFlag = true;
             page.DisplayData();
@@ -350,7 +317,7 @@ namespace BranoVio.Tests
                 Assert.True(page.DetailDataTable.Rows.Count > 1);
             }
             Assert.Equal(new[] { "0A", "02", "04", "05", "06", "07", "08", "09", "01", "03", "0B" },
-                Sent().Where((l, i) => i % 2 == 1).Select(l => l.Split(' ')[3]));
+                can.Sent().Where((l, i) => i % 2 == 1).Select(l => l.Split(' ')[3]));
         }
 
         [Fact]
@@ -359,22 +326,22 @@ namespace BranoVio.Tests
             Field<TextBox>("tb_MBMU_NUM_OF_CSC_ByMBMU").Text = "6";
             var feeder = new Thread(() =>
             {
-                for (int i = 0; i < 500 && !File.ReadAllText(tx).Contains("1106AAEE FF 02 0B"); i++)
+                for (int i = 0; i < 500 && !File.ReadAllText(can.Tx).Contains("1106AAEE FF 02 0B"); i++)
                     Thread.Sleep(10);
                 CtrPublicValue.MBMU_M2P = new byte[] { 0xFF, 0x01, 0x0B, 0, 0, 0, 0, 0 };
             });
             feeder.Start();
             Click("simpleButtonMBMUWriteCSCByMBMU");
-            WaitFor(() => { lock (messages) return messages.Contains("标定成功！"); }, 8000);
-            Assert.Contains("1106AAEE FF 02 0B 06 00 00 00 00", Sent());
-            Assert.Equal(Enumerable.Repeat("1106AAEE FF 02 55 00 00 00 00 00", 3), Sent().Skip(Sent().Length - 3));
+            TestKit.WaitFor(() => { lock (messages) return messages.Contains("标定成功！"); }, 8000);
+            Assert.Contains("1106AAEE FF 02 0B 06 00 00 00 00", can.Sent());
+            Assert.Equal(Enumerable.Repeat("1106AAEE FF 02 55 00 00 00 00 00", 3), can.Sent().Skip(can.Sent().Length - 3));
 
-            File.WriteAllText(tx, "");
+            File.WriteAllText(can.Tx, "");
             Click("simpleButtonMBMURead");
             Thread.Sleep(100);
             CtrPublicValue.MBMU_M2P = new byte[] { 0x50, 0x09, 5, 0, 0, 0, 0, 0 };
-            WaitFor(() => Field<TextBox>("tb_MBMU_NUM_OF_SBMU").Text == "5");
-            Assert.Equal("1106AAEE 50 09 00 00 00 00 00 00", Sent()[0]);
+            TestKit.WaitFor(() => Field<TextBox>("tb_MBMU_NUM_OF_SBMU").Text == "5");
+            Assert.Equal("1106AAEE 50 09 00 00 00 00 00 00", can.Sent()[0]);
         }
 
         [Fact]
@@ -394,7 +361,7 @@ namespace BranoVio.Tests
             Click("simpleButtonFullControlON");
             Assert.Equal(new[] { "1D7F41 00 00 D0 07 40 9C 00 80", "1D7F42 02 01 C9 09 08 9D 00 80", Unlock("11017FEE", "42"),
                 Unlock("11017FEE", "42"), "11017FEE 42 02 0E 02 00 00 00 00", "11017FEE 42 02 55 00 00 00 00 00",
-                "1D7F42 00 00 00 00 00 00 00 80" }, Sent());
+                "1D7F42 00 00 00 00 00 00 00 80" }, can.Sent());
 
             // The page builds its log paths with '\\' (Windows); the same strings are used here.
             string dir = Path.Combine(Path.GetTempPath(), "ctrcmd" + Guid.NewGuid().ToString("N"));
@@ -431,7 +398,7 @@ namespace BranoVio.Tests
             Click("simpleButtonAddID");
             DevExpressMonitor_Page_CtrCmd.RecvCanShow(0x1234, new byte[] { 1, 2 }, 0);
             DevExpressMonitor_Page_CtrCmd.RecvCanShow(0x999, new byte[] { 3 }, 0);
-            WaitFor(() => list.Items.Count == 1);
+            TestKit.WaitFor(() => list.Items.Count == 1);
             Assert.Equal("00001234", list.Items[0].SubItems[4].Text);
             Assert.Equal("01 02 ", list.Items[0].SubItems[5].Text);
             Click("simpleButtonContinue");
@@ -452,8 +419,8 @@ namespace BranoVio.Tests
             Field<TextBox>("tbNum").Text = "3";
             Field<TextBox>("tbSendTimes").Text = "10";
             Click("simpleButtonSend");
-            WaitFor(() => Field<Control>("simpleButtonSend").Text == "Send");
-            Assert.Equal(Enumerable.Repeat("123 01 02 03 04 05 06 07 08", 3), Sent());
+            TestKit.WaitFor(() => Field<Control>("simpleButtonSend").Text == "Send");
+            Assert.Equal(Enumerable.Repeat("123 01 02 03 04 05 06 07 08", 3), can.Sent());
         }
     }
 }

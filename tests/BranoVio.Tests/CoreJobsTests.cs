@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading;
 using BranoVio.Helper;
 using BranoVio.Model;
-using CANBus;
 using Xunit;
 
 namespace BranoVio.Tests
@@ -20,11 +19,8 @@ namespace BranoVio.Tests
     [Collection("CAN bus")]
     public class CoreJobsTests : IDisposable
     {
-        private static readonly string Shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataBase", "Configuration", "Default");
-
         private readonly string dir = Path.Combine(Path.GetTempPath(), "corejobs" + Guid.NewGuid().ToString("N")) + "/";
-        private readonly string tx = Path.GetTempFileName();
-        private readonly string rx = Path.GetTempFileName();
+        private readonly CanStandIn can;
         private readonly ThreadClass threadClass = new ThreadClass();
         private readonly List<Thread> threads = new List<Thread>();
 
@@ -73,12 +69,8 @@ namespace BranoVio.Tests
 
             // The project folder: configuration and blank data databases, signal tables in dir + "SignalTable\"
             // (on Linux one folder name that ends in '\'), and the StoreData folder the configuration names.
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(Shipped, "SystemSetUpInfo.db"), dir + "SystemSetUpInfo.db");
-            File.Copy(Path.Combine(Shipped, "ALDETOR_ESS_Data.db"), dir + "ALDETOR_ESS_Data.db");
-            Directory.CreateDirectory(dir + "SignalTable\\");
-            foreach (string file in Directory.GetFiles(Path.Combine(Shipped, "SignalTable")))
-                File.Copy(file, Path.Combine(dir + "SignalTable\\", Path.GetFileName(file)));
+            TestKit.CopyShippedProject(dir);
+            File.Copy(Path.Combine(TestKit.Shipped, "ALDETOR_ESS_Data.db"), dir + "ALDETOR_ESS_Data.db");
             Directory.CreateDirectory(dir + "StoreData/");
             using (var connection = new SQLiteConnection("Data Source=" + dir + "SystemSetUpInfo.db"))
             {
@@ -101,9 +93,7 @@ namespace BranoVio.Tests
             PClassMCAN_MBMS.PcsInfoModelList_MBMU = new List<CanSigModel>[1];
             new FormHelper().ReadCanSignals();
 
-            Environment.SetEnvironmentVariable("CAN_STANDIN_RX", rx);
-            Environment.SetEnvironmentVariable("CAN_STANDIN_TX", tx);
-            Assert.Equal(1, CanApi.OpenPort("ZLG"));
+            can = new CanStandIn();
         }
 
         public void Dispose()
@@ -119,10 +109,8 @@ namespace BranoVio.Tests
             ThreadClass.ltAlarmMessage.Clear();
             ThreadClass.ltAlarmMessageForRecord.Clear();
             ThreadClass.CanDataBufForAlarm.Clear();
-            CanApi.ClosePort("ZLG");
+            can.Dispose();
             SQLiteConnection.ClearAllPools();
-            File.Delete(tx);
-            File.Delete(rx);
             Thread.Sleep(200);                       // StoreDataInit's file clean-up thread
             Directory.Delete(dir, true);
         }
@@ -146,14 +134,7 @@ namespace BranoVio.Tests
 
         private void Feed(params string[] frames)
         {
-            File.AppendAllText(rx, string.Join("\n", frames) + "\n");
-        }
-
-        private static void WaitFor(Func<bool> done, int ms = 5000)
-        {
-            for (int t = 0; t < ms && !done(); t += 20)
-                Thread.Sleep(20);
-            Assert.True(done());
+            File.AppendAllText(can.Rx, string.Join("\n", frames) + "\n");
         }
 
         private static string Value(List<CanSigModel> list, string comment)
@@ -183,7 +164,7 @@ namespace BranoVio.Tests
                  "0F11EE41 01 00 E4 0C E5 0C E6 0C",      // SBMU1 CSC 1, cells 1-3: 3300, 3301, 3302 mV
                  "0F12EE42 02 00 41 42 FF FF FF FF",      // SBMU2 CSC 2: 65 - 40, 66 - 40 °C (the rest is past the CSC)
                  "0F13EE41 02 05 00 08 00 00 00 00");     // SBMU1 CSC 2: balance words 0x0005, 0x0008
-            WaitFor(() => PClassMCAN_SBMS.BalanceState[0, 5] == 8);
+            TestKit.WaitFor(() => PClassMCAN_SBMS.BalanceState[0, 5] == 8, pump: false);
 
             Assert.Equal("768", Value(PClassMCAN_MBMS.List_MBMUData[0], "测量电压"));
             Assert.Equal("12.5", Value(PClassMCAN_MBMS.List_MBMUData[0], "电流"));
@@ -199,14 +180,14 @@ namespace BranoVio.Tests
         {
             StartReceive();
             Feed(AlarmFrames);
-            WaitFor(AlarmsDecoded);
+            TestKit.WaitFor(AlarmsDecoded, pump: false);
 
             Assert.Equal(new[] { "1", "0", "1" }, new[] { "系统过压", "系统欠压", "充电过流" }.Select(c => Value(PClassMCAN_MBMS.List_MBMUAlarm[0], c)));
             Assert.Equal("0", Value(PClassMCAN_SBMS.List_SBMUAlarm[1], "单体过压"));
 
             // A level-0 frame alone clears the unit's alarms.
             Feed("0701EE91 00 00 00 00 00 00 00 00");
-            WaitFor(() => Value(PClassMCAN_MBMS.List_MBMUAlarm[0], "系统过压") == "0");
+            TestKit.WaitFor(() => Value(PClassMCAN_MBMS.List_MBMUAlarm[0], "系统过压") == "0", pump: false);
             Assert.Equal("0", Value(PClassMCAN_MBMS.List_MBMUAlarm[0], "充电过流"));
         }
 
@@ -215,7 +196,7 @@ namespace BranoVio.Tests
         {
             StartReceive();
             Feed(AlarmFrames);
-            WaitFor(AlarmsDecoded);
+            TestKit.WaitFor(AlarmsDecoded, pump: false);
 
             Assert.Equal(1, PClassMCAN.GetAllMaxLevelWarningInfo());
             Assert.Equal(new[] { "MBMU1-系统过压-1", "MBMU1-充电过流-1", "SBMU2-单体欠压-1" },
@@ -247,14 +228,14 @@ namespace BranoVio.Tests
             StartSend();
 
             const string status = "117F91 05 00 00 00 00 00 00 00", onOff = "1107AAEE 02 02 01 00 00 00 00 00";
-            WaitFor(() => File.ReadAllLines(tx).Count(l => l == status) >= 3);
-            Assert.DoesNotContain(onOff, File.ReadAllLines(tx));
+            TestKit.WaitFor(() => can.Sent().Count(l => l == status) >= 3, pump: false);
+            Assert.DoesNotContain(onOff, can.Sent());
 
-            File.WriteAllText(tx, "");
+            File.WriteAllText(can.Tx, "");
             Feed("117F91 01 00 00 00 00 00 00 00");
-            WaitFor(() => File.ReadAllLines(tx).Count(l => l == onOff) >= 2);
+            TestKit.WaitFor(() => can.Sent().Count(l => l == onOff) >= 2, pump: false);
             Thread.Sleep(1500);
-            string[] sent = File.ReadAllLines(tx);
+            string[] sent = can.Sent();
             Assert.InRange(sent.Count(l => l == onOff), 3, 7);             // every 200 ms for one second
             Assert.Equal(status, sent.Last());                              // then the status frame again
         }
@@ -280,7 +261,7 @@ namespace BranoVio.Tests
             StartReceive();
             Feed("0601EE91 00 1E 7D 7D 3C 62 00 05", "0F11EE41 01 00 E4 0C E5 0C E6 0C");
             Feed(AlarmFrames);
-            WaitFor(AlarmsDecoded);
+            TestKit.WaitFor(AlarmsDecoded, pump: false);
             PClassMCAN.allMaxLevelWarningCount = PClassMCAN.GetAllMaxLevelWarningInfo();
             threadClass.DataStoreTimer(null, null);
             threadClass.DataLogTimer(null, null);

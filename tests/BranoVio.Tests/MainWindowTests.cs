@@ -4,7 +4,6 @@ using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ALDETOR_BMx_Monitor_RS485__TORTAVIA_;
 using Xunit;
@@ -65,7 +64,7 @@ namespace BranoVio.Tests
             Assert.True(NavItem("SettingBar").Enabled);
             Assert.False(NavItem("MonitoringBar").Enabled);
             Assert.Equal("开启记录ASC数据", PClassMCAN_MBMS.bt_save_asc);
-            WaitFor(() => File.ReadAllText(asc).Contains("End Triggerblock"));
+            TestKit.WaitFor(() => File.ReadAllText(asc).Contains("End Triggerblock"));
             string[] lines = File.ReadAllLines(asc);
             Assert.Equal("base hex timestamps absolute\t", lines[1]);
             Assert.Equal("0.001 1 18FF50E5x Rx d 8 01 02 03 04 05 06 07 08", lines[2]);
@@ -83,10 +82,10 @@ namespace BranoVio.Tests
                 string shown = null;
                 Answer("DevExpressFormSysConfig", f =>
                 {
-                    Field<Control>(f, "comboProject").Text = "MainWindowTest";
-                    shown = Field<Control>(f, "comboDeviceType").Text;
-                    Field<Control>(f, "comboDeviceType").Text = "ZLG_2E_U";
-                    Field<Control>(f, "txtDeviceIndex").Text = "1";
+                    TestKit.Get<Control>(f, "comboProject").Text = "MainWindowTest";
+                    shown = TestKit.Get<Control>(f, "comboDeviceType").Text;
+                    TestKit.Get<Control>(f, "comboDeviceType").Text = "ZLG_2E_U";
+                    TestKit.Get<Control>(f, "txtDeviceIndex").Text = "1";
                     Click(f, "btnOK");
                 });
                 Call("ButChanageWindow_Click", NavItem("SettingBar"), null);
@@ -121,12 +120,12 @@ namespace BranoVio.Tests
                 bool openAfterWrongPassword = false;
                 Answer("DevExpressUserManager_Main", f =>
                 {
-                    Field<Control>(f, "txtUserName").Text = "admin";
-                    Field<Control>(f, "txtPassword").Text = "wrong";
+                    TestKit.Get<Control>(f, "txtUserName").Text = "admin";
+                    TestKit.Get<Control>(f, "txtPassword").Text = "wrong";
                     Click(f, "btnConfirm");
                     openAfterWrongPassword = f.Visible;
-                    Field<Control>(f, "txtUserName").Text = "admin";
-                    Field<Control>(f, "txtPassword").Text = "admin";
+                    TestKit.Get<Control>(f, "txtUserName").Text = "admin";
+                    TestKit.Get<Control>(f, "txtPassword").Text = "admin";
                     Click(f, "btnConfirm");
                 });
                 OpenUserManagement();
@@ -139,10 +138,10 @@ namespace BranoVio.Tests
                 // An administrator may add a user; the logged-in user stays as he was.
                 Answer("DevExpressUserManager_Main", f =>
                 {
-                    Field<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 2;
-                    Field<Control>(f, "txtAddUserName").Text = "mwtest";
-                    Field<Control>(f, "txtAddUserPW").Text = "pw1";
-                    Field<DevExpress.XtraEditors.RadioGroup>(f, "radioAuthority").SelectedIndex = 0;
+                    TestKit.Get<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 2;
+                    TestKit.Get<Control>(f, "txtAddUserName").Text = "mwtest";
+                    TestKit.Get<Control>(f, "txtAddUserPW").Text = "pw1";
+                    TestKit.Get<DevExpress.XtraEditors.RadioGroup>(f, "radioAuthority").SelectedIndex = 0;
                     Click(f, "btnConfirm");
                 });
                 OpenUserManagement();
@@ -152,11 +151,11 @@ namespace BranoVio.Tests
 
                 Answer("DevExpressUserManager_Main", f =>
                 {
-                    Field<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 1;
-                    Field<Control>(f, "txtChangeUserName").Text = "mwtest";
-                    Field<Control>(f, "txtChangeOldPW").Text = "pw1";
-                    Field<Control>(f, "txtChangeNewPW1").Text = "pw2";
-                    Field<Control>(f, "txtChangeNewPW2").Text = "pw2";
+                    TestKit.Get<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 1;
+                    TestKit.Get<Control>(f, "txtChangeUserName").Text = "mwtest";
+                    TestKit.Get<Control>(f, "txtChangeOldPW").Text = "pw1";
+                    TestKit.Get<Control>(f, "txtChangeNewPW1").Text = "pw2";
+                    TestKit.Get<Control>(f, "txtChangeNewPW2").Text = "pw2";
                     Click(f, "btnConfirm");
                 });
                 OpenUserManagement();
@@ -164,9 +163,9 @@ namespace BranoVio.Tests
 
                 Answer("DevExpressUserManager_Main", f =>
                 {
-                    Field<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 0;
-                    Field<Control>(f, "txtUserName").Text = "mwtest";
-                    Field<Control>(f, "txtPassword").Text = "pw2";
+                    TestKit.Get<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 0;
+                    TestKit.Get<Control>(f, "txtUserName").Text = "mwtest";
+                    TestKit.Get<Control>(f, "txtPassword").Text = "pw2";
                     Click(f, "btnConfirm");
                 });
                 OpenUserManagement();
@@ -196,7 +195,7 @@ namespace BranoVio.Tests
                 {
                     typeof(DevExpressFormMain).GetMethod("changProject").Invoke(next, null);
                     Assert.Equal(1, PClassAll.Language);
-                    Assert.Equal("Start", ((DevExpress.XtraNavBar.NavBarItem)Field(next, "StartBar")).Caption);
+                    Assert.Equal("Start", TestKit.Get<DevExpress.XtraNavBar.NavBarItem>(next, "StartBar").Caption);
                 }
 
                 Call("ItemChinese_Click", null, null);
@@ -241,20 +240,8 @@ namespace BranoVio.Tests
             return result;
         }
 
-        private static void Click(Form form, string button)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, button), new object[] { EventArgs.Empty });
-        }
-
-        private static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)Field(owner, name);
-        }
+        // On the dialog's own thread: no message loop run after the click.
+        private static void Click(Form form, string button) => TestKit.Click(TestKit.Get<Control>(form, button), pump: false);
 
         // The user dialog as the navigation item opens it; the kept dialog is disposed after each use, so the next
         // opening creates it again and the dialog answerer meets a new form each time.
@@ -264,10 +251,7 @@ namespace BranoVio.Tests
             Field<Form>("devExpressUserManagerMain").Dispose();
         }
 
-        private T Field<T>(string name)
-        {
-            return Field<T>(main, name);
-        }
+        private T Field<T>(string name) => TestKit.Get<T>(main, name);
 
         private DevExpress.XtraNavBar.NavBarItem NavItem(string name)
         {
@@ -294,16 +278,6 @@ namespace BranoVio.Tests
             {
                 CopyFolder(dir, Path.Combine(to, Path.GetFileName(dir)));
             }
-        }
-
-        private static void WaitFor(Func<bool> done, int ms = 5000)
-        {
-            for (int t = 0; t < ms && !done(); t += 20)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done());
         }
     }
 }

@@ -27,19 +27,15 @@ namespace BranoVio.Tests
     public class PagesTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-        private static readonly string Shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataBase", "Configuration", "Default");
 
         private readonly string dir = Path.Combine(Path.GetTempPath(), "pages" + Guid.NewGuid().ToString("N")) + "/";
-        private readonly string tx = Path.GetTempFileName();
-        private readonly string rx = Path.GetTempFileName();
+        private readonly CanStandIn can;
         private readonly Form host = new Form { Width = 1100, Height = 720 };
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
         private readonly DialogAnswerer dialogs = new DialogAnswerer(DialogResult.OK);
-        private readonly List<string> messages;
 
         public PagesTests()
         {
-            messages = dialogs.Messages;
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("zh-CN");
             PClassAll.Language = 0;
             PClassAll.blStoreAlarm = "false";
@@ -51,11 +47,7 @@ namespace BranoVio.Tests
 
             // The project folder: its configuration database, and its signal tables in dir + "SignalTable\" as the
             // program names it (on Linux one folder name that ends in '\').
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(Shipped, "SystemSetUpInfo.db"), dir + "SystemSetUpInfo.db");
-            Directory.CreateDirectory(dir + "SignalTable\\");
-            foreach (string file in Directory.GetFiles(Path.Combine(Shipped, "SignalTable")))
-                File.Copy(file, Path.Combine(dir + "SignalTable\\", Path.GetFileName(file)));
+            TestKit.CopyShippedProject(dir);
             PClassAll.source_Config_Address = dir;
             PClassAll.FilePath = dir + "StoreData";
             PClassAll.FileName = "ESS_StartDate_2000-01-01 000000";
@@ -66,21 +58,17 @@ namespace BranoVio.Tests
             PClassMCAN_SBMS.List_SBMUAlarm = new List<CanSigModel>[2];
             new FormHelper().ReadCanSignals();
 
-            Environment.SetEnvironmentVariable("CAN_STANDIN_RX", rx);
-            Environment.SetEnvironmentVariable("CAN_STANDIN_TX", tx);
-            Assert.Equal(1, CanApi.OpenPort("ZLG"));
+            can = new CanStandIn();
         }
 
         public void Dispose()
         {
             dialogs.Dispose();
             host.Dispose();
-            CanApi.ClosePort("ZLG");
+            can.Dispose();
             PClassAll.SystemStartStatus = false;
             Thread.CurrentThread.CurrentUICulture = culture;
             SQLiteConnection.ClearAllPools();
-            File.Delete(tx);
-            File.Delete(rx);
             Directory.Delete(dir, true);
         }
 
@@ -94,8 +82,8 @@ namespace BranoVio.Tests
         {
             When(f => f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog, f =>
             {
-                var dialog = (FileDialog)f.GetType().GetField("owner", Any).GetValue(f);
-                ((Control)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = path;
+                var dialog = TestKit.Get<FileDialog>(f, "owner");
+                TestKit.Get<Control>(dialog, "fileNameComboBox").Text = path;
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
             });
         }
@@ -104,46 +92,14 @@ namespace BranoVio.Tests
         private T Show<T>(T page) where T : Form
         {
             LanguageChanage.UpDataLanguage(page);
-            page.TopLevel = false;
-            page.FormBorderStyle = FormBorderStyle.None;
-            page.Dock = DockStyle.Fill;
-            page.Parent = host;
-            host.Show();
-            page.Visible = true;
-            Application.DoEvents();
+            TestKit.Host(page, host);
             return page;
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
         }
 
         private static void Call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, Any).Invoke(o, args);
             Application.DoEvents();
-        }
-
-        private static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
-
-        private static void WaitFor(Func<bool> done, int ms = 5000)
-        {
-            for (int t = 0; t < ms && !done(); t += 20)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done());
         }
 
         // What the receive thread leaves in a decoded signal.
@@ -159,11 +115,6 @@ namespace BranoVio.Tests
             return grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == label).Index;
         }
 
-        private string[] Sent()
-        {
-            return File.ReadAllLines(tx);
-        }
-
         [Fact]
         public void PackPage_ShowsBothGridsTheHeartbeatAndTheSocBars()
         {
@@ -174,8 +125,8 @@ namespace BranoVio.Tests
             Decoded(PClassMCAN_SBMS.List_SBMUData[0], "显示SOC", "80");
             Decoded(PClassMCAN_MBMS.List_MBMUData[0], "显示SOC", "60");
             var page = Show(new DevExpressMonitor_Page_PACK());
-            var mbmu = Get<DataGridView>(page, "dataGridView1");
-            var sbmu = Get<DataGridView>(page, "dataGridView2");
+            var mbmu = TestKit.Get<DataGridView>(page, "dataGridView1");
+            var sbmu = TestKit.Get<DataGridView>(page, "dataGridView2");
 
             page.DisplayData();
             Assert.Equal("812.5", mbmu[1, Row(mbmu, "测量电压(V)")].Value);
@@ -184,7 +135,7 @@ namespace BranoVio.Tests
             Decoded(PClassMCAN_MBMS.List_MBMUData[0], "MBMU生命信号", "8");
             page.DisplayData();
             Assert.Equal("正常", mbmu[1, Row(mbmu, "MBMU生命信号")].Value);
-            var bars = Get<BatteryVertical[]>(page, "SBMUBatteryVertical");
+            var bars = TestKit.Get<BatteryVertical[]>(page, "SBMUBatteryVertical");
             Assert.Equal(new[] { 80, 55 }, bars.Select(b => Convert.ToInt32(((DevExpress.XtraEditors.ProgressBarControl)b.Controls[0]).EditValue)));
         }
 
@@ -212,21 +163,21 @@ namespace BranoVio.Tests
             {
                 Thread.Sleep(700);                       // two refreshes of its 500 ms timer
                 Application.DoEvents();
-                cells = Get<DataTable>(f, "DetailDataTable").Copy();
-                vmax = Get<Control>(f, "VmaxValue").Text;
-                vmaxAt = Get<Control>(f, "VmaxLoc").Text;
-                tmin = Get<Control>(f, "TminValue").Text;
-                check = Get<Control>(f, "labCheckResult").Text;
+                cells = TestKit.Get<DataTable>(f, "DetailDataTable").Copy();
+                vmax = TestKit.Get<Control>(f, "VmaxValue").Text;
+                vmaxAt = TestKit.Get<Control>(f, "VmaxLoc").Text;
+                tmin = TestKit.Get<Control>(f, "TminValue").Text;
+                check = TestKit.Get<Control>(f, "labCheckResult").Text;
                 title = f.Text;
-                selected = Get<ComboBox>(f, "comboBoxSBMUNo").SelectedIndex;
-                var chart = Get<DevExpress.XtraCharts.ChartControl>(f, "ChartMap_SBMSVoltage");
+                selected = TestKit.Get<ComboBox>(f, "comboBoxSBMUNo").SelectedIndex;
+                var chart = TestKit.Get<DevExpress.XtraCharts.ChartControl>(f, "ChartMap_SBMSVoltage");
                 bars = new double[chart.Series.Count, 2];
                 for (int cell = 0; cell < chart.Series.Count; cell++)
                     for (int csc = 0; csc < 2; csc++)
                         bars[cell, csc] = chart.Series[cell].Points.ElementAt(csc).Values[0];
                 f.Close();
             });
-            Click(Get<BatteryVertical[]>(page, "SBMUBatteryVertical")[1].Controls[0]);
+            TestKit.Click(TestKit.Get<BatteryVertical[]>(page, "SBMUBatteryVertical")[1].Controls[0]);
 
             Assert.Equal(1, PClassMCAN_SBMS.CurrentSelectSBMSNo);
             Assert.Equal(1, selected);
@@ -255,7 +206,7 @@ namespace BranoVio.Tests
             var dialog = new DevExpressFormMonitorDetailData();
             Call(dialog, "DisplayDetailData");
             Assert.Equal("---", dialog.DetailDataTable.Rows[4][4]);
-            Assert.Equal("Error", Get<Control>(dialog, "labCheckResult").Text);
+            Assert.Equal("Error", TestKit.Get<Control>(dialog, "labCheckResult").Text);
             dialog.Dispose();
         }
 
@@ -266,23 +217,23 @@ namespace BranoVio.Tests
             PClassMCAN.GetAllMaxLevelWarningInfo();
             var page = Show(new DevExpressMonitor_Page_Warn());
             page.Languages();
-            var alarms = Get<ListBox>(page, "lbCurrentAlarm");
-            var checks = Get<ListBox>(page, "lbAlarmCheck");
+            var alarms = TestKit.Get<ListBox>(page, "lbCurrentAlarm");
+            var checks = TestKit.Get<ListBox>(page, "lbAlarmCheck");
 
-            WaitFor(() => alarms.Items.Count == 1);
+            TestKit.WaitFor(() => alarms.Items.Count == 1);
             Assert.Equal("MBMU1-系统过压", alarms.Items[0]);
             alarms.SelectedIndex = 0;
-            Click(alarms);
+            TestKit.Click(alarms);
             Assert.Equal(new object[] { "检查充电功率设定", "检查各簇电压采样" }, checks.Items.Cast<object>());
-            Assert.True(Get<Control>(page, "gcAlarmCheck").Visible);
+            Assert.True(TestKit.Get<Control>(page, "gcAlarmCheck").Visible);
             checks.SelectedIndex = 1;
-            Click(checks);
-            Assert.True(Get<Control>(page, "gcAlarmSolution").Visible);
-            Assert.Equal("对比万用表实测值并校准电压采样", Get<TextBox>(page, "btAlarmSolution").Text.Trim());
+            TestKit.Click(checks);
+            Assert.True(TestKit.Get<Control>(page, "gcAlarmSolution").Visible);
+            Assert.Equal("对比万用表实测值并校准电压采样", TestKit.Get<TextBox>(page, "btAlarmSolution").Text.Trim());
 
             Decoded(PClassMCAN_MBMS.List_MBMUAlarm[0], "系统过压", "0");
             PClassMCAN.GetAllMaxLevelWarningInfo();
-            WaitFor(() => alarms.Items.Count == 0 && checks.Items.Count == 0);
+            TestKit.WaitFor(() => alarms.Items.Count == 0 && checks.Items.Count == 0);
         }
 
         // In English the checks and solutions come from the English columns of alarmSolution.
@@ -293,12 +244,12 @@ namespace BranoVio.Tests
             Decoded(PClassMCAN_MBMS.List_MBMUAlarm[0], "系统过压", "1");
             PClassMCAN.GetAllMaxLevelWarningInfo();
             var page = Show(new DevExpressMonitor_Page_Warn());
-            var alarms = Get<ListBox>(page, "lbCurrentAlarm");
-            WaitFor(() => alarms.Items.Count == 1);
+            var alarms = TestKit.Get<ListBox>(page, "lbCurrentAlarm");
+            TestKit.WaitFor(() => alarms.Items.Count == 1);
             Assert.Equal("MBMU1-SysOverVolt", alarms.Items[0]);
             alarms.SelectedIndex = 0;
-            Click(alarms);
-            Assert.Equal("Check the charge power setting", Get<ListBox>(page, "lbAlarmCheck").Items[0]);
+            TestKit.Click(alarms);
+            Assert.Equal("Check the charge power setting", TestKit.Get<ListBox>(page, "lbAlarmCheck").Items[0]);
         }
 
         [Fact]
@@ -312,29 +263,29 @@ namespace BranoVio.Tests
             PClassMCAN.DevParSBMUStateRowCountTitle = new string[,] { { "SBMU软件版本号", "SBMU software version", "1", "0" },
                 { "SBMU硬件版本号", "SBMU hardware version", "2", "0" }, { "SBMU地址", "SBMU address", "3", "0" }, { "电芯串数", "Cells in series", "4", "0" } };
             var page = Show(new DevExpressFormDeviceParameters());
-            File.WriteAllText(tx, "");
+            File.WriteAllText(can.Tx, "");
 
-            Click(Get<Control>(page, "simpleButtonMBMUPar"));
+            TestKit.Click(TestKit.Get<Control>(page, "simpleButtonMBMUPar"));
             // The replies, as the receive thread files them (0x1002EE91 software version, 0x1006EE91 configuration).
             DevExpressFormDeviceParameters.MBMU_SW_Ver[0] = new StringBuilder("V1.2.3.4");
             DevExpressFormDeviceParameters.MBMU_Add[0] = 0x91;
             DevExpressFormDeviceParameters.TnkRunAmnt[0] = 2;
-            WaitFor(() => Get<Control>(page, "simpleButtonMBMUPar").Enabled);
-            var mbmu = (DataTable)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource;
+            TestKit.WaitFor(() => TestKit.Get<Control>(page, "simpleButtonMBMUPar").Enabled);
+            var mbmu = (DataTable)TestKit.Get<DevExpress.XtraGrid.GridControl>(page, "gridControl1").DataSource;
             Assert.Equal(new object[] { "MBMU的软件版本号", "V1.2.3.4" }, mbmu.Rows[0].ItemArray);
             Assert.Equal("145", mbmu.Rows[2][1]);
             Assert.Equal("2", mbmu.Rows[4][1]);
             byte crc = CRC8.Crc8_ComputeCrc(0x12A026, new byte[] { 0, 3, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, 1, 7);
-            Assert.Contains("14050EE 50 02 FF FF FF FF FF FF", Sent());
-            Assert.Contains("12A026 " + crc.ToString("X2") + " 03 FF FF FF FF FF FF", Sent());
+            Assert.Contains("14050EE 50 02 FF FF FF FF FF FF", can.Sent());
+            Assert.Contains("12A026 " + crc.ToString("X2") + " 03 FF FF FF FF FF FF", can.Sent());
 
-            File.WriteAllText(tx, "");
-            Click(Get<Control>(page, "simpleButtonSBMUPar"));
+            File.WriteAllText(can.Tx, "");
+            TestKit.Click(TestKit.Get<Control>(page, "simpleButtonSBMUPar"));
             DevExpressFormDeviceParameters.SBMU_SW_Ver[1] = new StringBuilder("S2.0");
             DevExpressFormDeviceParameters.SBMUCfgData[1].SBMU_Add = 0x42;
             DevExpressFormDeviceParameters.SBMUCfgData[1].CellSeries_Num = 8;
-            WaitFor(() => Get<Control>(page, "simpleButtonSBMUPar").Enabled, 15000);
-            var sbmu = (DataTable)Get<DevExpress.XtraGrid.GridControl>(page, "gridControl2").DataSource;
+            TestKit.WaitFor(() => TestKit.Get<Control>(page, "simpleButtonSBMUPar").Enabled, 15000);
+            var sbmu = (DataTable)TestKit.Get<DevExpress.XtraGrid.GridControl>(page, "gridControl2").DataSource;
             Assert.Equal(4, sbmu.Rows.Count);
             Assert.Equal(new object[] { "SBMU软件版本号", "", "S2.0" }, sbmu.Rows[0].ItemArray);
             Assert.Equal("66", sbmu.Rows[2][2]);
@@ -342,12 +293,12 @@ namespace BranoVio.Tests
             foreach (byte unit in new byte[] { 0x41, 0x42 })
             {
                 byte c = CRC8.Crc8_ComputeCrc(0x112C8EE, new byte[] { 0, 0x4C, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, unit }, 1, 7);
-                Assert.Contains("112C8EE " + c.ToString("X2") + " 4C FF FF FF FF FF " + unit.ToString("X2"), Sent());
+                Assert.Contains("112C8EE " + c.ToString("X2") + " 4C FF FF FF FF FF " + unit.ToString("X2"), can.Sent());
             }
 
             string xls = dir + "MBMU.xls";
             NextFile(xls);
-            Click(Get<Control>(page, "simpleButtonMBMUPrint"));
+            TestKit.Click(TestKit.Get<Control>(page, "simpleButtonMBMUPrint"));
             Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(xls).Take(4));   // an OLE2 (.xls) workbook
         }
 
@@ -357,9 +308,9 @@ namespace BranoVio.Tests
             PClassAll.SystemStartStatus = true;
             CanSigModel rackVolt = Decoded(PClassMCAN_SBMS.List_SBMUData[0], "簇电压", "401.2");
             var page = Show(new DevExpressFormCurve());
-            var unit = Get<ComboBox>(page, "cmbBMU");
-            var signals = Get<DevExpress.XtraEditors.CheckedComboBoxEdit>(page, "checkedComboBoxEditSignName");
-            var chart = Get<DevExpress.XtraCharts.ChartControl>(page, "chartControl1");
+            var unit = TestKit.Get<ComboBox>(page, "cmbBMU");
+            var signals = TestKit.Get<DevExpress.XtraEditors.CheckedComboBoxEdit>(page, "checkedComboBoxEditSignName");
+            var chart = TestKit.Get<DevExpress.XtraCharts.ChartControl>(page, "chartControl1");
 
             Assert.Equal(new object[] { "MBMU01", "SBMU01", "SBMU02" }, unit.Items.Cast<object>());
             unit.SelectedIndex = 1;
@@ -368,12 +319,12 @@ namespace BranoVio.Tests
             Call(page, "checkedComboBoxEditSignName_EditValueChanged", signals, EventArgs.Empty);
             Assert.Equal(rackVolt.SignName + "(V)", Assert.Single(chart.Series).Name);
 
-            var pause = Get<Control>(page, "btnPauseResume");
-            Click(pause);
+            var pause = TestKit.Get<Control>(page, "btnPauseResume");
+            TestKit.Click(pause);
             Assert.Equal("暂停", pause.Text);
-            WaitFor(() => chart.Series[0].Points.Count() >= 2);
+            TestKit.WaitFor(() => chart.Series[0].Points.Count() >= 2);
             Assert.Equal(401.2, chart.Series[0].Points.Last().Values[0], 6);
-            Click(pause);
+            TestKit.Click(pause);
             Assert.Equal("恢复", pause.Text);
             int points = chart.Series[0].Points.Count();
             Thread.Sleep(300);
@@ -394,7 +345,7 @@ namespace BranoVio.Tests
                 };
                 poll.Start();
             });
-            Click(Get<Control>(page, "simpleButtonPrint"));
+            TestKit.Click(TestKit.Get<Control>(page, "simpleButtonPrint"));
             Assert.True(previewed);
         }
 
@@ -417,17 +368,17 @@ namespace BranoVio.Tests
             Assert.True(File.Exists(asc));
 
             var page = Show(new DevExpressFormCurve());
-            var signals = Get<DevExpress.XtraEditors.CheckedComboBoxEdit>(page, "checkedComboBoxEditSignName2");
-            var chart = Get<DevExpress.XtraCharts.ChartControl>(page, "chartControl1");
+            var signals = TestKit.Get<DevExpress.XtraEditors.CheckedComboBoxEdit>(page, "checkedComboBoxEditSignName2");
+            var chart = TestKit.Get<DevExpress.XtraCharts.ChartControl>(page, "chartControl1");
             NextFile(asc);
             Call(page, "textEditDataPath_ButtonClick", null, null);
-            Get<ComboBox>(page, "cmbBMU2").SelectedIndex = 0;
+            TestKit.Get<ComboBox>(page, "cmbBMU2").SelectedIndex = 0;
             string totalVolt = PClassMCAN_MBMS.List_MBMUData[0].Find(m => m.Comment == "测量电压").SignName;
             signals.Properties.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().First(i => i.ToString() == totalVolt).CheckState = CheckState.Checked;
             Call(page, "checkedComboBoxEditSignName2_EditValueChanged", signals, EventArgs.Empty);
-            Click(Get<Control>(page, "btnPauseResume2"));
+            TestKit.Click(TestKit.Get<Control>(page, "btnPauseResume2"));
 
-            WaitFor(() => chart.Series[0].Points.Any(p => Math.Abs(p.Values[0] - 797.2) < 0.001));
+            TestKit.WaitFor(() => chart.Series[0].Points.Any(p => Math.Abs(p.Values[0] - 797.2) < 0.001));
             Assert.Contains(chart.Series[0].Points, p => Math.Abs(p.Values[0] - 796.8) < 0.001 || Math.Abs(p.Values[0] - 797.0) < 0.001);
         }
 
@@ -460,41 +411,41 @@ namespace BranoVio.Tests
                 "2024/5/6 8:00:00,SBMU1,系统过压,1,3.6,3.3,3.4,10,30,25,27,500,500\n2024/5/6 8:05:00,SBMU2,单体欠压,2,3.3,2.7,3.1,-5,28,24,26,480,490\n");
 
             var page = Show(new DevExpressFormHistoryData());
-            var table = Get<ComboBox>(page, "comboBoxEditProjectName");
-            var grid = Get<DataGridView>(page, "dataGridView1");
+            var table = TestKit.Get<ComboBox>(page, "comboBoxEditProjectName");
+            var grid = TestKit.Get<DataGridView>(page, "dataGridView1");
             NextFile(data);
             Call(page, "OpenDatabasePath", null, null);
-            Assert.Equal(data, Get<Control>(page, "textEditDataPath").Text);
-            Click(table);
+            Assert.Equal(data, TestKit.Get<Control>(page, "textEditDataPath").Text);
+            TestKit.Click(table);
             Assert.Equal(new object[] { "BMSnDetailVoltData", "BMSSBMUData", "historyAlarm" }, table.Items.Cast<object>());
 
             Assert.Equal("BMSnDetailVoltData", table.SelectedItem);
-            Click(Get<Control>(page, "simpleButtonSearchData"));
+            TestKit.Click(TestKit.Get<Control>(page, "simpleButtonSearchData"));
             var rows = (DataTable)grid.DataSource;
             Assert.Equal(40, rows.Rows.Count);
             // Cells 1 to CscVolNum_Actual * CscTempNum_Actual.
             Assert.Equal(new[] { "BMSnID", "Date", "BMSn001", "BMSn002", "BMSn003", "BMSn004", "BMSn005", "BMSn006", "BMSn007", "BMSn008" },
                 rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal("共 2 页", Get<Control>(page, "lblTotalpage").Text);
-            Click(Get<Control>(page, "btnNext"));
+            Assert.Equal("共 2 页", TestKit.Get<Control>(page, "lblTotalpage").Text);
+            TestKit.Click(TestKit.Get<Control>(page, "btnNext"));
             rows = (DataTable)grid.DataSource;
             Assert.Equal(5, rows.Rows.Count);
             Assert.Equal(3.344, Convert.ToDouble(rows.Rows[4]["BMSn001"]), 6);
-            Assert.Equal("第 2 页", Get<Control>(page, "lblCurPage").Text);
+            Assert.Equal("第 2 页", TestKit.Get<Control>(page, "lblCurPage").Text);
 
             table.SelectedItem = "historyAlarm";
-            Click(Get<Control>(page, "simpleButtonSearchData"));
+            TestKit.Click(TestKit.Get<Control>(page, "simpleButtonSearchData"));
             rows = (DataTable)grid.DataSource;
             Assert.Equal(new object[] { "SBMU2", "单体欠压", "2" }, rows.Rows[1].ItemArray.Skip(1).Take(3));
 
             table.SelectedItem = "BMSSBMUData";
-            var signal = Get<ComboBox>(page, "comboBoxEditSignName");
+            var signal = TestKit.Get<ComboBox>(page, "comboBoxEditSignName");
             Assert.Equal(new object[] { "BMSnID", "Date", "RackVoltage" }, signal.Items.Cast<object>());
             signal.SelectedItem = "RackVoltage";
-            Get<DevExpress.XtraEditors.SpinEdit>(page, "spinEditTankNo").EditValue = 2;
-            Click(Get<Control>(page, "simpleButtonSignalPlot"));
-            var chart = Get<DevExpress.XtraCharts.ChartControl>(page, "chartControl1");
-            Assert.Same(Get<Control>(page, "panelControl2"), chart.Parent);
+            TestKit.Get<DevExpress.XtraEditors.SpinEdit>(page, "spinEditTankNo").EditValue = 2;
+            TestKit.Click(TestKit.Get<Control>(page, "simpleButtonSignalPlot"));
+            var chart = TestKit.Get<DevExpress.XtraCharts.ChartControl>(page, "chartControl1");
+            Assert.Same(TestKit.Get<Control>(page, "panelControl2"), chart.Parent);
             Assert.Equal(22, chart.Series[0].Points.Count());
             Assert.Equal(401, chart.Series[0].Points.First().Values[0]);
         }
@@ -507,8 +458,8 @@ namespace BranoVio.Tests
             File.WriteAllText(firmware, ":020000040800F2\r\n");
             NextFile(firmware);
             Call(page, "textEditFilePath_ButtonClick", null, null);
-            Assert.Equal(firmware, Get<Control>(page, "textEditFilePath").Text);
-            Assert.True(Get<Control>(page, "btGo").Enabled);
+            Assert.Equal(firmware, TestKit.Get<Control>(page, "textEditFilePath").Text);
+            Assert.True(TestKit.Get<Control>(page, "btGo").Enabled);
 
             // btGo_Click passes Application.StartupPath + "\FlashTool\MBMU\..."; here the same folders of the test
             // output, where the build placed the tool stand-ins.
@@ -525,7 +476,7 @@ namespace BranoVio.Tests
             Assert.Equal("0", IniFiles.IniReadValue("UsbCan", "DeviceNo", "", setting));
             Assert.Equal("0", IniFiles.IniReadValue("UsbCan", "CanIndex", "", setting));
             Assert.Equal("", IniFiles.IniReadValue("UsbCan", "Baudrate", "", setting));
-            WaitFor(() => Directory.GetFiles(tool, "*.log").Length > 0, 10000);              // the tool ran
+            TestKit.WaitFor(() => Directory.GetFiles(tool, "*.log").Length > 0, 10000);              // the tool ran
             page.Dispose();
         }
 

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using CANBus;
 using GalviZo;
 using XcpDll;
 using Xunit;
@@ -27,10 +25,8 @@ namespace BranoVio.Tests
   /begin CHARACTERISTIC VoltageLimit """" VALUE 0x20002000 RL_W 0 CM_V 0 5 /end CHARACTERISTIC
 /end MODULE /end PROJECT
 ";
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        private readonly string tx = Path.GetTempFileName();
-        private readonly string rx = Path.GetTempFileName();
+        private readonly CanStandIn can;
         private readonly DevExpressMonitor_Page_CtrCmd page = new DevExpressMonitor_Page_CtrCmd();
         private readonly Form host = new Form();
         private readonly DialogAnswerer dialogs = new DialogAnswerer(DialogResult.OK);
@@ -41,9 +37,7 @@ namespace BranoVio.Tests
 
         public XcpConnectTests()
         {
-            Environment.SetEnvironmentVariable("CAN_STANDIN_RX", rx);
-            Environment.SetEnvironmentVariable("CAN_STANDIN_TX", tx);
-            Assert.Equal(1, CanApi.OpenPort("ZLG"));
+            can = new CanStandIn();
             PClassAll.Language = 0;
             PClassMCAN_MBMS._RunSystem = true;
             PClassMCAN_MBMS._RunTime = false;
@@ -60,15 +54,10 @@ namespace BranoVio.Tests
             var data = new XcpData();
             new XcpHelper(data).AnalyzeXcpFile(path, 1);
             File.Delete(path);
-            Field("CaliA2LDatas", data);
-            Field("byte_order_msb", "BYTE_ORDER_MSB_MOTO");
+            TestKit.Set(page, "CaliA2LDatas", data);
+            TestKit.Set(page, "byte_order_msb", "BYTE_ORDER_MSB_MOTO");
 
-            page.TopLevel = false;
-            page.FormBorderStyle = FormBorderStyle.None;
-            page.Dock = DockStyle.Fill;
-            page.Parent = host;
-            host.Show();
-            page.Visible = true;
+            TestKit.Host(page, host, pump: false);
             // The XCP page loads Data\XCP\Setting\set.ini (TX 7E0, RX 7E1, 100 ms) and starts timerXCP.
             var tabs = Get<DevExpress.XtraBars.Navigation.TabPane>("tabPane1");
             tabs.SelectedPage = Get<DevExpress.XtraBars.Navigation.TabNavigationPage>("XCP");
@@ -80,43 +69,26 @@ namespace BranoVio.Tests
 
         public void Dispose()
         {
-            Field("XCP_readChooseFlag", false);
-            Field("XCP_readExcelFlag", false);
+            TestKit.Set(page, "XCP_readChooseFlag", false);
+            TestKit.Set(page, "XCP_readExcelFlag", false);
             feeding = false;
             feeder.Join();
-            var send = (Thread)typeof(DevExpressMonitor_Page_CtrCmd).GetField("XCP_Connect_Send_Thread", Private).GetValue(page);
+            var send = Get<Thread>("XCP_Connect_Send_Thread");
             if (send != null) send.Join(3000);
             dialogs.Dispose();
             host.Dispose();
-            CanApi.ClosePort("ZLG");
+            can.Dispose();
             PClassMCAN_MBMS._RunSystem = false;
-            File.Delete(tx);
-            File.Delete(rx);
         }
 
-        private T Get<T>(string name) { return (T)typeof(DevExpressMonitor_Page_CtrCmd).GetField(name, Private | BindingFlags.Public).GetValue(page); }
-        private void Field(string name, object value) { typeof(DevExpressMonitor_Page_CtrCmd).GetField(name, Private).SetValue(page, value); }
+        private T Get<T>(string name) => TestKit.Get<T>(page, name);
 
-        private void Click(string button)
-        {
-            typeof(Control).GetMethod("OnClick", Private).Invoke(Get<Control>(button), new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
+        private void Click(string button) => TestKit.Click(Get<Control>(button));
 
         private string[] Sent()
         {
-            string text = File.ReadAllText(tx);
+            string text = File.ReadAllText(can.Tx);
             return text.Substring(0, text.LastIndexOf('\n') + 1).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-        }
-
-        private static void WaitFor(Func<bool> done, int ms = 8000)
-        {
-            for (int t = 0; t < ms && !done(); t += 20)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done());
         }
 
         // The slave: a positive reply (FF) to every command sent on 7E0, with the upload data for SHORT_UPLOAD.
@@ -157,14 +129,14 @@ namespace BranoVio.Tests
         {
             DataGridViewRow row = Watch("CellVoltageMax", "20001000", null);
             Click("bt_CXP_connect");
-            WaitFor(() => Get<Control>("bt_CXP_connect").Text == "Disconnect");
+            TestKit.WaitFor(() => Get<Control>("bt_CXP_connect").Text == "Disconnect", 8000);
             Assert.Equal(0x7E0u, FormPublicValue.XCP_TXID);
             Assert.Equal(0x7E1u, FormPublicValue.XCP_RXID);
 
             // 0x0E42 * 0.001 V, shown by timerXCP in the watch list's value column
-            WaitFor(() => Convert.ToString(row.Cells[1].Value) == "3.65");
+            TestKit.WaitFor(() => Convert.ToString(row.Cells[1].Value) == "3.65", 8000);
             uploadReply = new byte[] { 0x0E, 0x74 };
-            WaitFor(() => Convert.ToString(row.Cells[1].Value) == "3.7");
+            TestKit.WaitFor(() => Convert.ToString(row.Cells[1].Value) == "3.7", 8000);
             Assert.StartsWith("已连接，读取中", Get<Control>("tb_XCP_ShowConnectState").Text);
 
             Click("bt_CXP_connect");
@@ -183,7 +155,7 @@ namespace BranoVio.Tests
             // Connected, with polling not running: only the calibration talks on the bus.
             FormPublicValue.XCP_TXID = 0x7E0;
             FormPublicValue.XCP_RXID = 0x7E1;
-            Field("XCP_readChooseFlag", true);
+            TestKit.Set(page, "XCP_readChooseFlag", true);
             DataGridViewRow row = Watch("VoltageLimit", "20002000", "3.65");
             var grid = Get<DataGridView>("dgv_ChooseXCP_Name");
             grid.ClearSelection();
@@ -192,11 +164,11 @@ namespace BranoVio.Tests
 
             Click("bt_XCP_Cali");
             Assert.True(FormPublicValue.XCP_CaliChooseFlag);
-            WaitFor(() => !FormPublicValue.XCP_CaliChooseFlag);
+            TestKit.WaitFor(() => !FormPublicValue.XCP_CaliChooseFlag, 8000);
             // SET_MTA: length 2, address 0x20002000 Motorola; DOWNLOAD: 3.65 / 0.001 = 3650 = 0x0E42, its two bytes first.
             Assert.Equal(new[] { "7E0 F6 02 00 00 20 00 20 00", "7E0 F0 02 0E 42 00 00 00 00" }, Sent());
             Assert.Equal("3.65", FormPublicValue.ListChooseXCP_Value[0].CaliValue);
-            WaitFor(() => Get<ListBox>("lb_XCP_Log").Items.Cast<object>().Any(i => i.ToString().EndsWith("标定成功")));
+            TestKit.WaitFor(() => Get<ListBox>("lb_XCP_Log").Items.Cast<object>().Any(i => i.ToString().EndsWith("标定成功")), 8000);
         }
     }
 }

@@ -31,8 +31,6 @@ namespace BranoVio.Tests
 
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        private static object Field(object o, string name) { return o.GetType().GetField(name, Private).GetValue(o); }
-        private static void Field(object o, string name, object value) { o.GetType().GetField(name, Private).SetValue(o, value); }
         private static void Call(object o, string name, Type[] types, params object[] args) { o.GetType().GetMethod(name, Private, null, types, null).Invoke(o, args); }
 
         private static DevExpressMonitor_Page_CtrCmd PageWithA2l()
@@ -43,8 +41,8 @@ namespace BranoVio.Tests
             var data = new XcpData();
             new XcpHelper(data).AnalyzeXcpFile(path, 1);
             File.Delete(path);
-            Field(page, "CaliA2LDatas", data);
-            Field(page, "byte_order_msb", "BYTE_ORDER_MSB_MOTO");
+            TestKit.Set(page, "CaliA2LDatas", data);
+            TestKit.Set(page, "byte_order_msb", "BYTE_ORDER_MSB_MOTO");
             return page;
         }
 
@@ -57,7 +55,7 @@ namespace BranoVio.Tests
             Call(page, "Caclulate_XCP_Excle_Value", new[] { typeof(ExcelValue) }, ev);
             Assert.Equal(3.65, double.Parse(ev.NowValue), 9);
 
-            Field(page, "byte_order_msb", "BYTE_ORDER_MSB_INTEL");
+            TestKit.Set(page, "byte_order_msb", "BYTE_ORDER_MSB_INTEL");
             ev.Sign = true; ev.Factor = 1; ev.Offset = -40;
             PClassMCAN_MBMS.XCP_ReceiveData = new byte[] { 0xFF, 0xFE, 0xFF, 0, 0, 0, 0, 0 };
             Call(page, "Caclulate_XCP_Excle_Value", new[] { typeof(ExcelValue) }, ev);
@@ -71,8 +69,8 @@ namespace BranoVio.Tests
             string dir = Path.Combine(Path.GetTempPath(), "xcp_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(dir);
             File.WriteAllText(dir + "Demo.txt", "Describe\tName\tValue\r\nMap\tMap\t1,2,3,4,5,6,7,8,9,10,11,12,\r\n");
-            Field(page, "XCP_ExcelPath", dir);
-            var combo = (ComboBox)Field(page, "CB_ExcelName");
+            TestKit.Set(page, "XCP_ExcelPath", dir);
+            var combo = TestKit.Get<ComboBox>(page, "CB_ExcelName");
             combo.Items.Add("Demo");
             combo.SelectedIndex = 0;
 
@@ -93,7 +91,7 @@ namespace BranoVio.Tests
             string file = Path.GetTempFileName();
             PClassMCAN_MBMS.XCP_Save_ASC_Address = file;
             PClassMCAN_MBMS.Save_XCP_ASC_Flag = true;
-            Field(page, "XCP_ASC_BufCount", 0);
+            TestKit.Set(page, "XCP_ASC_BufCount", 0);
             FormPublicValue.XCP_RXID = 0x7E1;
             PClassMCAN_MBMS.XCP_ReceiveData = new byte[] { 0xFF, 0x0E, 0x42, 0, 0, 0, 0, 0 };
             Call(page, "Caclulate_XCP_Excle_Value", new[] { typeof(ExcelValue) }, new ExcelValue { Name = "CellVoltageMax", Length = 2, Factor = 1 });
@@ -113,9 +111,9 @@ namespace BranoVio.Tests
         {
             var page = PageWithA2l();
             IntPtr handle = page.Handle;
-            ((TextBox)Field(page, "textBox6")).Text = "Demo.A2L";
-            var lookup = (TextBox)Field(page, "tbLookup");
-            var names = (ListBox)Field(page, "lbXCP_Name");
+            TestKit.Get<TextBox>(page, "textBox6").Text = "Demo.A2L";
+            var lookup = TestKit.Get<TextBox>(page, "tbLookup");
+            var names = TestKit.Get<ListBox>(page, "lbXCP_Name");
 
             lookup.Text = "axis";
             for (int i = 0; i < 100 && names.Items.Count < 2; i++) { Application.DoEvents(); Thread.Sleep(10); }
