@@ -44,7 +44,7 @@ namespace BranoVio.Tests
 
             page = new DevExpressMonitor_Page_CtrCmd();
             TestKit.Host(page, host);
-            File.WriteAllText(can.Tx, "");
+            can.TakeSent();
         }
 
         public void Dispose()
@@ -336,7 +336,7 @@ namespace BranoVio.Tests
             Assert.Contains("1106AAEE FF 02 0B 06 00 00 00 00", can.Sent());
             Assert.Equal(Enumerable.Repeat("1106AAEE FF 02 55 00 00 00 00 00", 3), can.Sent().Skip(can.Sent().Length - 3));
 
-            File.WriteAllText(can.Tx, "");
+            can.TakeSent();
             Click("simpleButtonMBMURead");
             Thread.Sleep(100);
             CtrPublicValue.MBMU_M2P = new byte[] { 0x50, 0x09, 5, 0, 0, 0, 0, 0 };

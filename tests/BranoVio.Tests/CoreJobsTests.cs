@@ -231,7 +231,7 @@ namespace BranoVio.Tests
             TestKit.WaitFor(() => can.Sent().Count(l => l == status) >= 3, pump: false);
             Assert.DoesNotContain(onOff, can.Sent());
 
-            File.WriteAllText(can.Tx, "");
+            can.TakeSent();
             Feed("117F91 01 00 00 00 00 00 00 00");
             TestKit.WaitFor(() => can.Sent().Count(l => l == onOff) >= 2, pump: false);
             Thread.Sleep(1500);

@@ -263,7 +263,7 @@ namespace BranoVio.Tests
             PClassMCAN.DevParSBMUStateRowCountTitle = new string[,] { { "SBMU软件版本号", "SBMU software version", "1", "0" },
                 { "SBMU硬件版本号", "SBMU hardware version", "2", "0" }, { "SBMU地址", "SBMU address", "3", "0" }, { "电芯串数", "Cells in series", "4", "0" } };
             var page = Show(new DevExpressFormDeviceParameters());
-            File.WriteAllText(can.Tx, "");
+            can.TakeSent();
 
             TestKit.Click(TestKit.Get<Control>(page, "simpleButtonMBMUPar"));
             // The replies, as the receive thread files them (0x1002EE91 software version, 0x1006EE91 configuration).
@@ -279,7 +279,7 @@ namespace BranoVio.Tests
             Assert.Contains("14050EE 50 02 FF FF FF FF FF FF", can.Sent());
             Assert.Contains("12A026 " + crc.ToString("X2") + " 03 FF FF FF FF FF FF", can.Sent());
 
-            File.WriteAllText(can.Tx, "");
+            can.TakeSent();
             TestKit.Click(TestKit.Get<Control>(page, "simpleButtonSBMUPar"));
             DevExpressFormDeviceParameters.SBMU_SW_Ver[1] = new StringBuilder("S2.0");
             DevExpressFormDeviceParameters.SBMUCfgData[1].SBMU_Add = 0x42;
