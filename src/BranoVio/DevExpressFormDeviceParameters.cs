@@ -624,9 +624,8 @@ namespace BranoVio
                 SBMUDataTable.Rows[1][tmpI + 1] = SBMU_HW_Ver[tmpI].ToString();
 
                 // Rows 0 and 1 come from the shared version builders, so field indexes start at 2;
-                // rows 52 and above are never written here even when SBMURowCount is larger, and
-                // rows the table does not have (SBMURowCount and above) are not read.
-                for (int i = 2; i < 52 && i < SBMURowCount; i++)
+                // rows 52 and above are never written here even when SBMURowCount is larger.
+                for (int i = 2; i < 52; i++)
                 {
                     try
                     {

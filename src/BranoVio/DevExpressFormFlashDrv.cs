@@ -80,7 +80,7 @@ namespace BranoVio
             // DB
             getDeviceMessage("MBMU");
             IniFiles.IniWriteValue("UsbCan", "CANDevice", this.gDeviceType, exePath + "Setting.ini");
-            IniFiles.IniWriteValue("UsbCan", "DeviceNo", this.gDeviceNo, exePath + "Setting.ini");
+            IniFiles.IniWriteValue("UsbCan", "Baudrate", this.gDeviceNo, exePath + "Setting.ini");
             IniFiles.IniWriteValue("UsbCan", "CanIndex", this.gDeviceIndex, exePath + "Setting.ini");
             // 调用exe文件
             Process process = new Process();

@@ -287,7 +287,7 @@ namespace BranoVio
         /// </summary>
         private void tbLookup_TextChanged_1(object sender, EventArgs e)
         {
-            if (textBox6.Text == "" || tbLookup.Text == "")
+            if (textBox6.Text == "")
             {
                 return;
             }

@@ -210,8 +210,7 @@ namespace BranoVio
         }
         private void DevExpressUserManager_Main_Load(object sender, EventArgs e)
         {
-            // Load runs at every opening: the add-user tab is offered while an administrator is logged in.
-            tabNavigationPage3.PageVisible = PClassAll.LoginUserLevel == 1 || PClassAll.LoginUserLevel == 2;
+            tabNavigationPage3.PageVisible = false;
             tabPane1.SelectedPageIndex = 0;
 
             if (PClassAll.Language == 0)//中文

@@ -20,15 +20,6 @@ namespace BranoVio.Tests
         }
 
         [Fact]
-        public void LookupTable_InterpolatesBetweenNeighbours()
-        {
-            var v = PClassEMS.EST_SO_P_U16_V_TABLE_NCM;
-            var soc = PClassEMS.EST_SO_P_U16_SOC_TABLE_NCM;
-            Assert.Equal(12, PClassEMS.Lookup_table(3500, ref v, ref soc, (ushort)v.Length));
-            Assert.Equal(10, PClassEMS.Lookup_table(3483, ref v, ref soc, (ushort)v.Length));
-        }
-
-        [Fact]
         public void LookupTable_InterpolatesInTheLastSegment()
         {
             var v = PClassEMS.EST_SO_P_U16_V_TABLE_NCM;

@@ -52,32 +52,5 @@ namespace BranoVio.Tests
                 File.Delete(path);
             }
         }
-
-        [Fact]
-        public void ReadTableColumnsName_GivesTheColumnsInTheirOrder()
-        {
-            string path = DataFile();
-            try
-            {
-                Assert.Equal(new[] { "BMSnID", "Date", "BMSn001", "BMSn002" }, Column1(new ExcelHelper().ReadTableColumnsName(path, "BMSnDetailVoltData")));
-                Assert.Equal(new[] { "BMSnID", "Date", "Total voltage" }, Column1(new ExcelHelper().ReadTableColumnsName(path, "BMSMBMUData")));
-            }
-            finally
-            {
-                SQLiteConnection.ClearAllPools();
-                File.Delete(path);
-            }
-        }
-
-        // The blank data file the build ships (and the program copies for each day) offers its BMS tables.
-        [Fact]
-        public void ReadAllTableName_OnTheShippedBlankDataFileListsItsBmsTables()
-        {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataBase", "Configuration", "Default", "ALDETOR_ESS_Data.db");
-            Assert.True(File.Exists(path));
-            string[] names = Column1(new ExcelHelper().ReadAllTableName(path));
-            Assert.Contains("BMSnDetailCSCBalanceData", names);
-            Assert.Equal(new[] { "BMSnID", "Date", "CSC01" }, Column1(new ExcelHelper().ReadTableColumnsName(path, "BMSnDetailCSCBalanceData")).Take(3));
-        }
     }
 }

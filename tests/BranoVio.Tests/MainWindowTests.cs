@@ -116,10 +116,13 @@ namespace BranoVio.Tests
             string users = PClassAll.source_Config_Address + PClassAll.DataBase_UserManangeInfo;
             try
             {
-                // A wrong password keeps the dialog open; the right one logs in and closes it.
+                // A wrong password keeps the dialog open; the right one logs in and closes it. The add-user tab is
+                // hidden until an administrator logs in in the dialog.
                 bool openAfterWrongPassword = false;
+                int tabsAtOpening = 0;
                 Answer("DevExpressUserManager_Main", f =>
                 {
+                    tabsAtOpening = TestKit.Get<TabControl>(f, "tabPane1").TabCount;
                     TestKit.Get<Control>(f, "txtUserName").Text = "admin";
                     TestKit.Get<Control>(f, "txtPassword").Text = "wrong";
                     Click(f, "btnConfirm");
@@ -129,15 +132,18 @@ namespace BranoVio.Tests
                     Click(f, "btnConfirm");
                 });
                 OpenUserManagement();
+                Assert.Equal(2, tabsAtOpening);
                 Assert.True(openAfterWrongPassword);
                 Assert.Contains("UserName or password is err,please check it.", messages);
                 Assert.Equal("admin", PClassAll.LoginUserName);
                 Assert.Equal(2, PClassAll.LoginUserLevel);
                 Assert.Equal("管理员: admin", Field<DevExpress.XtraBars.BarStaticItem>("barStaticUserText").Caption);
 
-                // An administrator may add a user; the logged-in user stays as he was.
+                // After an administrator's login in the dialog (DisplayAddPage) the add-user tab is offered; adding a
+                // user leaves the logged-in user as he was.
                 Answer("DevExpressUserManager_Main", f =>
                 {
+                    f.GetType().GetMethod("DisplayAddPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
                     TestKit.Get<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 2;
                     TestKit.Get<Control>(f, "txtAddUserName").Text = "mwtest";
                     TestKit.Get<Control>(f, "txtAddUserPW").Text = "pw1";

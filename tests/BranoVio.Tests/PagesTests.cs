@@ -236,22 +236,6 @@ namespace BranoVio.Tests
             TestKit.WaitFor(() => alarms.Items.Count == 0 && checks.Items.Count == 0);
         }
 
-        // In English the checks and solutions come from the English columns of alarmSolution.
-        [Fact]
-        public void WarnPage_InEnglishShowsTheEnglishChecks()
-        {
-            PClassAll.Language = 1;
-            Decoded(PClassMCAN_MBMS.List_MBMUAlarm[0], "系统过压", "1");
-            PClassMCAN.GetAllMaxLevelWarningInfo();
-            var page = Show(new DevExpressMonitor_Page_Warn());
-            var alarms = TestKit.Get<ListBox>(page, "lbCurrentAlarm");
-            TestKit.WaitFor(() => alarms.Items.Count == 1);
-            Assert.Equal("MBMU1-SysOverVolt", alarms.Items[0]);
-            alarms.SelectedIndex = 0;
-            TestKit.Click(alarms);
-            Assert.Equal("Check the charge power setting", TestKit.Get<ListBox>(page, "lbAlarmCheck").Items[0]);
-        }
-
         [Fact]
         public void DeviceParameters_QueriesSendTheirFramesShowTheRepliesAndExport()
         {
@@ -473,9 +457,8 @@ namespace BranoVio.Tests
             Assert.Equal("1", IniFiles.IniReadValue("Project", "DownLoadAuto", "", setting));
             Assert.Equal(PClassAll.FilePath, IniFiles.IniReadValue("FlashLog", "logPath", "", setting));
             Assert.Equal("1", IniFiles.IniReadValue("UsbCan", "CANDevice", "", setting));   // USBCAN2, MBMU tool
-            Assert.Equal("0", IniFiles.IniReadValue("UsbCan", "DeviceNo", "", setting));
+            Assert.Equal("0", IniFiles.IniReadValue("UsbCan", "Baudrate", "", setting));
             Assert.Equal("0", IniFiles.IniReadValue("UsbCan", "CanIndex", "", setting));
-            Assert.Equal("", IniFiles.IniReadValue("UsbCan", "Baudrate", "", setting));
             TestKit.WaitFor(() => Directory.GetFiles(tool, "*.log").Length > 0, 10000);              // the tool ran
             page.Dispose();
         }

@@ -107,7 +107,7 @@ namespace BranoVio.Tests
         }
 
         [Fact]
-        public void Search_ListsMatchingNamesAndNothingForEmptyText()
+        public void Search_ListsMatchingNamesAndEveryNameForEmptyText()
         {
             var page = PageWithA2l();
             IntPtr handle = page.Handle;
@@ -119,9 +119,8 @@ namespace BranoVio.Tests
             for (int i = 0; i < 100 && names.Items.Count < 2; i++) { Application.DoEvents(); Thread.Sleep(10); }
             Assert.Equal(new object[] { "SocAxis", "TAxis" }, new System.Collections.ArrayList(names.Items).ToArray());
 
-            lookup.Text = "";
-            Application.DoEvents();
-            Assert.Equal(2, names.Items.Count); // an empty query starts no search
+            lookup.Text = "";   // every name again
+            TestKit.WaitFor(() => names.Items.Count == 4);
         }
     }
 }
