@@ -173,10 +173,10 @@ namespace BranoVio
                     if (comboBoxEditProjectName.Text == "BMSnDetailVoltData")
                     {
                         string colomnNames = "select BMSnID,Date";
-                        // One column is requested per cell, so the count is the product of the two
-                        // actual counts. The "D3" format pads the index, so cell 1 becomes
-                        // BMSn001.
-                        int volNum = PClassMCAN.CscVolNum_Actual * PClassMCAN.CscTempNum_Actual;
+                        // One column is requested per cell, as the store writes them: CscVolNum_Actual
+                        // cells for each of the CscNum CSCs. The "D3" format pads the index, so cell 1
+                        // becomes BMSn001.
+                        int volNum = PClassMCAN.CscVolNum_Actual * PClassMCAN.CscNum;
                         for (int i = 0; i < volNum; i++)
                         {
                             colomnNames += ",BMSn" + (i + 1).ToString("D3");

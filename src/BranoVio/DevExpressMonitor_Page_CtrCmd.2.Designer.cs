@@ -45,6 +45,7 @@ namespace BranoVio
             this.simpleButtonMBMUFanOFF.AppearancePressed.Options.UseFont = true;
             resources.ApplyResources(this.simpleButtonMBMUFanOFF, "simpleButtonMBMUFanOFF");
             this.simpleButtonMBMUFanOFF.Name = "simpleButtonMBMUFanOFF";
+            this.simpleButtonMBMUFanOFF.Click += new System.EventHandler(this.simpleButtonMBMUFanONOFF_Click);
             // 
             // simpleButtonMBMUFanON
             // 

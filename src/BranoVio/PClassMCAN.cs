@@ -81,11 +81,8 @@ namespace BranoVio
                             if (WarningArrayTemp[i] > 0)
                             {
                                 #region 更新数据
-                                // Entries are matched on Comment_EN, but alarmName may be stored
-                                // as the Chinese Comment when Language is not 1. In that case the
-                                // match fails and a duplicate is added for each signal set.
                                 var value = ThreadClass.ltAlarmMessage.Find(model => model.alarmLevel == WarningArrayTemp[i]
-                                                            && model.alarmName == PClassMCAN_MBMS.List_MBMUAlarm[sbmsCount][i].Comment_EN
+                                                            && (model.alarmName == PClassMCAN_MBMS.List_MBMUAlarm[sbmsCount][i].Comment || model.alarmName == PClassMCAN_MBMS.List_MBMUAlarm[sbmsCount][i].Comment_EN)
                                                             && model.bmuType == "MBMU" + (sbmsCount + 1));
                                 //当为null时，再进行更新赋值
                                 if (value == null)
@@ -112,7 +109,7 @@ namespace BranoVio
                                 if (PClassAll.blStoreAlarm.ToLower() == "true")
                                 {
                                     var value2 = ThreadClass.ltAlarmMessageForRecord.Find(model => model.alarmLevel == WarningArrayTemp[i]
-                                                             && model.alarmName == PClassMCAN_MBMS.List_MBMUAlarm[sbmsCount][i].Comment_EN
+                                                             && (model.alarmName == PClassMCAN_MBMS.List_MBMUAlarm[sbmsCount][i].Comment || model.alarmName == PClassMCAN_MBMS.List_MBMUAlarm[sbmsCount][i].Comment_EN)
                                                              && model.bmuType == "MBMU" + (sbmsCount + 1));
                                     if (value2 == null)
                                     {
@@ -142,7 +139,7 @@ namespace BranoVio
                                     // at least recordAlarmTime minutes and isAccord is false.
                                     // Shorter alarms stay until a later pass in which they have
                                     // aged enough.
-                                    ThreadClass.ltAlarmMessageForRecord.RemoveAll(model => model.alarmName == PClassMCAN_MBMS.List_MBMUAlarm[sbmsCount][i].Comment_EN
+                                    ThreadClass.ltAlarmMessageForRecord.RemoveAll(model => (model.alarmName == PClassMCAN_MBMS.List_MBMUAlarm[sbmsCount][i].Comment || model.alarmName == PClassMCAN_MBMS.List_MBMUAlarm[sbmsCount][i].Comment_EN)
                                                               && model.bmuType == "MBMU" + (sbmsCount + 1)
                                                                 && (System.DateTime.Now - model.alarmStartTime).TotalMinutes >= ThreadClass.recordAlarmTime //记录存在时间
                                                                 && !model.isAccord);
@@ -166,7 +163,7 @@ namespace BranoVio
                             {
                                 #region 更新数据
                                 var value = ThreadClass.ltAlarmMessage.Find(model => model.alarmLevel == WarningArrayTemp[i]
-                                                            && model.alarmName == PClassMCAN_SBMS.List_SBMUAlarm[sbmsCount][i].Comment_EN
+                                                            && (model.alarmName == PClassMCAN_SBMS.List_SBMUAlarm[sbmsCount][i].Comment || model.alarmName == PClassMCAN_SBMS.List_SBMUAlarm[sbmsCount][i].Comment_EN)
                                                             && model.bmuType == "SBMU" + (sbmsCount + 1));
                                 //当为null时，再进行更新赋值
                                 if (value == null)
@@ -191,7 +188,7 @@ namespace BranoVio
                                 if (PClassAll.blStoreAlarm.ToLower() == "true")
                                 {
                                     var value2 = ThreadClass.ltAlarmMessageForRecord.Find(model => model.alarmLevel == WarningArrayTemp[i]
-                                                             && model.alarmName == PClassMCAN_SBMS.List_SBMUAlarm[sbmsCount][i].Comment_EN
+                                                             && (model.alarmName == PClassMCAN_SBMS.List_SBMUAlarm[sbmsCount][i].Comment || model.alarmName == PClassMCAN_SBMS.List_SBMUAlarm[sbmsCount][i].Comment_EN)
                                                              && model.bmuType == "SBMU" + (sbmsCount + 1));
                                     if (value2 == null)
                                     {
@@ -217,7 +214,7 @@ namespace BranoVio
 
                                 if (ThreadClass.ltAlarmMessageForRecord.Count > 0)
                                 {
-                                    ThreadClass.ltAlarmMessageForRecord.RemoveAll(model => model.alarmName == PClassMCAN_SBMS.List_SBMUAlarm[sbmsCount][i].Comment_EN
+                                    ThreadClass.ltAlarmMessageForRecord.RemoveAll(model => (model.alarmName == PClassMCAN_SBMS.List_SBMUAlarm[sbmsCount][i].Comment || model.alarmName == PClassMCAN_SBMS.List_SBMUAlarm[sbmsCount][i].Comment_EN)
                                                               && model.bmuType == "SBMU" + (sbmsCount + 1)
                                                                 && (System.DateTime.Now - model.alarmStartTime).TotalMinutes >= ThreadClass.recordAlarmTime //记录存在时间
                                                                 && !model.isAccord);

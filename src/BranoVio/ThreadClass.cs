@@ -1594,14 +1594,18 @@ namespace BranoVio
         public static long GetHardDiskSpace(string str_HardDiskName)
         {
             long totalSize = 0;
-            str_HardDiskName = str_HardDiskName + ":\\";
+            // The drive the path is on: the longest drive name (C:\ or a mount point) that the path starts with.
+            char separator = System.IO.Path.DirectorySeparatorChar;
+            str_HardDiskName = System.IO.Path.GetFullPath(str_HardDiskName).TrimEnd(separator) + separator;
+            int matched = -1;
             System.IO.DriveInfo[] drives = System.IO.DriveInfo.GetDrives();
             foreach (System.IO.DriveInfo drive in drives)
             {
-                if (drive.Name == str_HardDiskName)
+                string root = drive.Name.TrimEnd(separator) + separator;
+                if (str_HardDiskName.StartsWith(root, StringComparison.OrdinalIgnoreCase) && root.Length > matched)
                 {
-                    // Free space is returned in kilobytes. It stays 0 when no drive name matches,
-                    // and that makes clearFiles treat the disk as full.
+                    matched = root.Length;
+                    // Free space is returned in kilobytes.
                     totalSize = drive.TotalFreeSpace / (1024);
                 }
             }
@@ -1650,8 +1654,6 @@ namespace BranoVio
             try
             {
                 double tmp = 0;
-                string HardDisk = "";
-                string HardDisk1;
                 string path = PClassAll.FilePath + "\\LogFile";
                 List<string> list1 = new List<string>();
                 if (Directory.Exists(path))
@@ -1715,9 +1717,7 @@ namespace BranoVio
                 }
                 while (true)
                 {
-                    HardDisk = path.Substring(0, 1);
-                    HardDisk1 = HardDisk.ToUpper();
-                    tmp = GetHardDiskSpace(HardDisk1);
+                    tmp = GetHardDiskSpace(path);
                     // GetHardDiskSpace returns kilobytes, so 1048576 KB is 1 GiB. Oldest files are
                     // deleted one at a time until free space reaches this figure or the list runs
                     // out.

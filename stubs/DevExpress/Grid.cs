@@ -181,6 +181,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     {
                         object value = table.Rows[r][Columns[c].FieldName];
                         ICell cell = row.CreateCell(c);
+                        if (value == null || value is DBNull)
+                            continue;
                         if (value is IConvertible && !(value is string) && !(value is DateTime) && !(value is bool) && !(value is char))
                             cell.SetCellValue(Convert.ToDouble(value));
                         else

@@ -269,6 +269,7 @@ namespace BranoVio.Tests
             Click("btCoolModeON");
             Click("simpleButtonInsulationOFF");
             Click("simpleButtonMBMUFanON");
+            Click("simpleButtonMBMUFanOFF");
             Field<ComboBox>("comboBoxBMU").SelectedIndex = 0;
             Field<ComboBox>("comboBoxPort").SelectedIndex = 3;
             Field<ComboBox>("comboBoxType").SelectedIndex = 1;
@@ -280,6 +281,7 @@ namespace BranoVio.Tests
             Assert.Equal(3, sent.Count(l => l.StartsWith("1127FEE ") && l.EndsWith(" 00 00 01 00 00 00 FE")));
             Assert.Contains(sent, l => l.StartsWith("11AAEE ") && l.EndsWith(" 00 00 20 00 00 00 00"));
             Assert.Contains(sent, l => l.StartsWith("11AAEE ") && l.EndsWith(" 00 40 00 00 00 00 00"));
+            Assert.Contains(sent, l => l.StartsWith("11AAEE ") && l.EndsWith(" 00 80 00 00 00 00 00"));
             Assert.Equal("1101AAEE 02 06 03 01 00 00 00 00", sent[sent.Count - 2]);
         }
 

@@ -201,6 +201,7 @@ namespace BranoVio.Tests
             Assert.Equal(1, PClassMCAN.GetAllMaxLevelWarningInfo());
             Assert.Equal(new[] { "MBMU1-系统过压-1", "MBMU1-充电过流-1", "SBMU2-单体欠压-1" },
                 ThreadClass.ltAlarmMessage.Select(m => m.bmuType + "-" + m.alarmName + "-" + m.alarmLevel));
+            PClassMCAN.GetAllMaxLevelWarningInfo();                          // the next refresh: one record per alarm
             Assert.Equal(3, ThreadClass.ltAlarmMessageForRecord.Count);
         }
 
@@ -246,7 +247,13 @@ namespace BranoVio.Tests
         [Fact]
         public void Store_WritesTheDataRowsTheAscLogAndTheAlarmTraces()
         {
+            // An earlier day's data file stays while the store path's drive has room (the start's housekeeping).
+            string earlier = dir + "StoreData/ESSData_StartDate_" + DateTime.Now.AddDays(-13).ToString("yyyy-MM-dd") + ".db";
+            File.WriteAllText(earlier, "");
+            File.SetLastWriteTime(earlier, DateTime.Now.AddDays(-13));
             Assert.True(threadClass.StoreDataInit());
+            Thread.Sleep(1000);
+            Assert.True(File.Exists(earlier));
             Assert.True(PClassAll.StoreYorN);
             Assert.StartsWith("ESSData_StartDate_" + DateTime.Now.ToString("yyyy-MM-dd"), PClassAll.FileName);
             string data = PClassAll.FilePath + PClassAll.FileName;

@@ -248,6 +248,11 @@ namespace BranoVio.Tests
                 { "SBMU硬件版本号", "SBMU hardware version", "2", "0" }, { "SBMU地址", "SBMU address", "3", "0" }, { "电芯串数", "Cells in series", "4", "0" } };
             var page = Show(new DevExpressFormDeviceParameters());
             can.TakeSent();
+            // Before any query the value cells are empty, and are exported as empty cells.
+            string xls = dir + "MBMU.xls";
+            NextFile(xls);
+            TestKit.Click(TestKit.Get<Control>(page, "simpleButtonMBMUPrint"));
+            Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(xls).Take(4));   // an OLE2 (.xls) workbook
 
             TestKit.Click(TestKit.Get<Control>(page, "simpleButtonMBMUPar"));
             // The replies, as the receive thread files them (0x1002EE91 software version, 0x1006EE91 configuration).
@@ -279,11 +284,6 @@ namespace BranoVio.Tests
                 byte c = CRC8.Crc8_ComputeCrc(0x112C8EE, new byte[] { 0, 0x4C, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, unit }, 1, 7);
                 Assert.Contains("112C8EE " + c.ToString("X2") + " 4C FF FF FF FF FF " + unit.ToString("X2"), can.Sent());
             }
-
-            string xls = dir + "MBMU.xls";
-            NextFile(xls);
-            TestKit.Click(TestKit.Get<Control>(page, "simpleButtonMBMUPrint"));
-            Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(xls).Take(4));   // an OLE2 (.xls) workbook
         }
 
         [Fact]
@@ -369,6 +369,8 @@ namespace BranoVio.Tests
         [Fact]
         public void HistoryPage_PicksTheFileAndTablePagesRowsShowsTheAlarmLogAndPlots()
         {
+            PClassMCAN.CscNum = 3;                   // another project's counts: 3 CSCs of 3 cells
+            PClassMCAN.CscVolNum_Actual = 3;
             string data = dir + "ESS_StartDate_2024-05-06 080000";
             using (var connection = new SQLiteConnection("Data Source=" + data))
             {
@@ -377,7 +379,7 @@ namespace BranoVio.Tests
                 {
                     // As FormHelper makes them: CscNum * (count + 1) cell columns, one column per signal.
                     command.CommandText = "CREATE TABLE BMSnDetailVoltData ('BMSnID' INTEGER, 'Date' TEXT" +
-                        string.Concat(Enumerable.Range(1, 10).Select(i => ", 'BMSn" + i.ToString("D3") + "' REAL")) + ");" +
+                        string.Concat(Enumerable.Range(1, 12).Select(i => ", 'BMSn" + i.ToString("D3") + "' REAL")) + ");" +
                         "CREATE TABLE BMSSBMUData ('BMSnID' INTEGER, 'Date' TEXT, 'RackVoltage' REAL);";
                     command.ExecuteNonQuery();
                     for (int i = 0; i < 45; i++)
@@ -407,8 +409,8 @@ namespace BranoVio.Tests
             TestKit.Click(TestKit.Get<Control>(page, "simpleButtonSearchData"));
             var rows = (DataTable)grid.DataSource;
             Assert.Equal(40, rows.Rows.Count);
-            // Cells 1 to CscVolNum_Actual * CscTempNum_Actual.
-            Assert.Equal(new[] { "BMSnID", "Date", "BMSn001", "BMSn002", "BMSn003", "BMSn004", "BMSn005", "BMSn006", "BMSn007", "BMSn008" },
+            // Cells 1 to CscNum * CscVolNum_Actual, as the store writes them.
+            Assert.Equal(new[] { "BMSnID", "Date" }.Concat(Enumerable.Range(1, 9).Select(i => "BMSn00" + i)),
                 rows.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal("共 2 页", TestKit.Get<Control>(page, "lblTotalpage").Text);
             TestKit.Click(TestKit.Get<Control>(page, "btnNext"));
