@@ -407,7 +407,7 @@ namespace BranoVio
                 LanServerClass.Send(e.ConnectionId, DataSend, 0, 9);
                 LanAliveSignal = 254;
             }
-            if (((LanDataBuffer[7] == 0x03) || (LanDataBuffer[7] == 0x10)) && (Reg_Num < 0 || Reg_Num >= 127))
+            if (((LanDataBuffer[7] == 0x03) || (LanDataBuffer[7] == 0x10)) && (Reg_Num == 0 || Reg_Num >= 127))
             {
                 DataSend = exceptionData(LanDataBuffer, 3);
                 LanServerClass.Send(e.ConnectionId, DataSend, 0, 9);
