@@ -781,21 +781,17 @@ namespace BranoVio
                                 {
                                     if (PClassMCAN_MBMS.List_ToEMS_MBMUAlarm[0][k].Name == PClassMCAN_MBMS.List_MBMUAlarm[0][g].Comment)
                                     {
-                                        if (!PClassMCAN_MBMS.List_MBMUAlarm[0][g].SendToEMS)
-                                        {
-                                            break;
-                                        }
                                         if (PClassMCAN_MBMS.List_ToEMS_MBMUAlarm[0][k].MessageType == "故障")
                                         {
-                                            // Only alarms whose SendToEMS flag is set this pass
-                                            // are ORed into the summaries. A fault that stays
-                                            // active without changing does not contribute on later
-                                            // passes.
                                             totalFaultBuff |= Convert.ToInt16(PClassMCAN_MBMS.List_MBMUAlarm[0][g].Value);
                                         }
                                         else if (PClassMCAN_MBMS.List_ToEMS_MBMUAlarm[0][k].MessageType == "告警")
                                         {
                                             totalWarnBuff |= Convert.ToInt16(PClassMCAN_MBMS.List_MBMUAlarm[0][g].Value);
+                                        }
+                                        if (!PClassMCAN_MBMS.List_MBMUAlarm[0][g].SendToEMS)
+                                        {
+                                            break;
                                         }
                                         TempData = Convert.ToInt16(PClassMCAN_MBMS.List_MBMUAlarm[0][g].Value) == 0 ? 0 : 1;
                                         SetLan61850DataDictionary(PClassMCAN_MBMS.List_ToEMS_MBMUAlarm[0][k].startAddress, TempData, TempData, _count);
