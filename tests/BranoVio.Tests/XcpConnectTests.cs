@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GalviZo;
-using XcpDll;
+using ToolFrame;
 using Xunit;
 using ExcelValue = BranoVio.DevExpressMonitor_Page_CtrCmd.ExcelValue;
 
@@ -25,6 +26,8 @@ namespace BranoVio.Tests
   /begin CHARACTERISTIC VoltageLimit """" VALUE 0x20002000 RL_W 0 CM_V 0 5 /end CHARACTERISTIC
 /end MODULE /end PROJECT
 ";
+
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
         private readonly CanStandIn can;
         private readonly DevExpressMonitor_Page_CtrCmd page = new DevExpressMonitor_Page_CtrCmd();
@@ -49,20 +52,13 @@ namespace BranoVio.Tests
             FormPublicValue.ListChooseXCP_Value = new List<ExcelValue>();
             FormPublicValue.ListExcelValue = new List<ExcelValue>();
 
-            string path = Path.GetTempFileName();
-            File.WriteAllText(path, A2l);
-            var data = new XcpData();
-            new XcpHelper(data).AnalyzeXcpFile(path, 1);
-            File.Delete(path);
-            TestKit.Set(page, "CaliA2LDatas", data);
-            TestKit.Set(page, "byte_order_msb", "BYTE_ORDER_MSB_MOTO");
-
             TestKit.Host(page, host, pump: false);
             // The XCP page loads Data\XCP\Setting\set.ini (TX 7E0, RX 7E1, 100 ms) and starts timerXCP.
             var tabs = Get<DevExpress.XtraBars.Navigation.TabPane>("tabPane1");
             tabs.SelectedPage = Get<DevExpress.XtraBars.Navigation.TabNavigationPage>("XCP");
             Application.DoEvents();
             Get<TabControl>("tabControl8").SelectedIndex = 0;
+            LoadA2l();
             feeder = new Thread(Answer) { IsBackground = true };
             feeder.Start();
         }
@@ -84,6 +80,24 @@ namespace BranoVio.Tests
         private T Get<T>(string name) => TestKit.Get<T>(page, name);
 
         private void Click(string button) => TestKit.Click(Get<Control>(button));
+
+        // The A2L file opened as in the program: the page's 打开 button, its file dialog given the file.
+        private void LoadA2l()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".A2L");
+            File.WriteAllText(path, A2l);
+            dialogs.Answer(f => f.GetType().GetField("owner", Any)?.GetValue(f) is OpenFileDialog, f =>
+            {
+                var open = TestKit.Get<FileDialog>(f, "owner");
+                TestKit.Get<Control>(open, "fileNameComboBox").Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(open, new object[] { null, EventArgs.Empty });
+            });
+            Click("btReadA2L");
+            File.Delete(path);
+        }
+
+        // Whether the window takes input: Mono keeps the enabled state of a window in its driver (XplatUI).
+        private static bool TakesInput(Form f) => (bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("IsEnabled", Any).Invoke(null, new object[] { f.Handle });
 
         private string[] Sent()
         {
@@ -127,6 +141,8 @@ namespace BranoVio.Tests
         [Fact]
         public void ConnectMeasureDisconnect_GridFollowsTheUploadedValues()
         {
+            // After the A2L load the window takes input again and the progress window is gone.
+            TestKit.WaitFor(() => TakesInput(host) && !Application.OpenForms.OfType<frm_progressBar>().Any());
             DataGridViewRow row = Watch("CellVoltageMax", "20001000", null);
             Click("bt_CXP_connect");
             TestKit.WaitFor(() => Get<Control>("bt_CXP_connect").Text == "Disconnect", 8000);
