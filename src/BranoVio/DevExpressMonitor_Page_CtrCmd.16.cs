@@ -711,6 +711,8 @@ namespace BranoVio
             // The XCP connection panel is shown on the XCP page only (tabPane1_SelectedPageChanged).
             tabControl9.Visible = false;
             tabPage35.Parent = null;
+            // The parameter files of Data\XCP\Excel offered in the XCP panel's list.
+            CB_ReadExcelName();
 
             // Frame monitor on.
             tbLimitCount.Text = dispLineNum.ToString();

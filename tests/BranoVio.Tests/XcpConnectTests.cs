@@ -143,6 +143,7 @@ namespace BranoVio.Tests
         {
             // After the A2L load the window takes input again and the progress window is gone.
             TestKit.WaitFor(() => TakesInput(host) && !Application.OpenForms.OfType<frm_progressBar>().Any());
+            Assert.Equal("Demo", Assert.Single(Get<ComboBox>("CB_ExcelName").Items.Cast<object>()));
             DataGridViewRow row = Watch("CellVoltageMax", "20001000", null);
             Click("bt_CXP_connect");
             TestKit.WaitFor(() => Get<Control>("bt_CXP_connect").Text == "Disconnect", 8000);
