@@ -507,9 +507,7 @@ namespace BranoVio
             {
                 type = 2;
             }
-            // "SBYTE" contains neither "BOOLEAN" nor "UBYTE", so it falls through to the default
-            // of 4 rather than 1.
-            if (layout.Contains("BOOLEAN") || layout.Contains("UBYTE"))
+            if (layout.Contains("BOOLEAN") || layout.Contains("UBYTE") || layout.Contains("SBYTE"))
             {
                 type = 1;
             }

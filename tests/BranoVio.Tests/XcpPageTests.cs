@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -20,6 +22,7 @@ namespace BranoVio.Tests
   /begin RECORD_LAYOUT RL_W FNC_VALUES 1 UWORD COLUMN_DIR DIRECT /end RECORD_LAYOUT
   /begin RECORD_LAYOUT RL_AX_B AXIS_PTS_X 1 UBYTE INDEX_INCR DIRECT /end RECORD_LAYOUT
   /begin MEASUREMENT CellVoltageMax """" UWORD CM_V 1 100 0 5 ECU_ADDRESS 0x20001000 /end MEASUREMENT
+  /begin MEASUREMENT TempOffset """" SBYTE NO_COMPU_METHOD 1 100 -128 127 ECU_ADDRESS 0x20001020 /end MEASUREMENT
   /begin CHARACTERISTIC Map """" MAP 0x30000100 RL_W 0 CM_V 0 5
    /begin AXIS_DESCR COM_AXIS S CM_V 4 0 100 AXIS_PTS_REF SocAxis /end AXIS_DESCR
    /begin AXIS_DESCR COM_AXIS T CM_V 3 0 100 AXIS_PTS_REF TAxis /end AXIS_DESCR
@@ -120,7 +123,29 @@ namespace BranoVio.Tests
             Assert.Equal(new object[] { "SocAxis", "TAxis" }, new System.Collections.ArrayList(names.Items).ToArray());
 
             lookup.Text = "";   // every name again
-            TestKit.WaitFor(() => names.Items.Count == 4);
+            TestKit.WaitFor(() => names.Items.Count == 5);
+        }
+
+        // A double-click on a name of the search list, which adds it to the emptied watch list; the watch list's entries.
+        private static List<ExcelValue> AddFromNameList(DevExpressMonitor_Page_CtrCmd page, string name)
+        {
+            FormPublicValue.ListChooseXCP_Value = new List<ExcelValue>();
+            var names = TestKit.Get<ListBox>(page, "lbXCP_Name");
+            names.Items.Add(name);
+            names.SelectedItem = name;
+            Call(page, "lbXCP_Name_MouseDoubleClick_1", new[] { typeof(object), typeof(MouseEventArgs) }, null, null);
+            return FormPublicValue.ListChooseXCP_Value;
+        }
+
+        [Fact]
+        public void SbyteMeasurement_IsUploadedAsOneSignedByte()
+        {
+            var page = PageWithA2l();
+            ExcelValue offset = Assert.Single(AddFromNameList(page, "TempOffset"));
+            PClassMCAN_MBMS.XCP_ReceiveData = new byte[] { 0xFF, 0xFB, 0, 0, 0, 0, 0, 0 };
+            Call(page, "Caclulate_XCP_Excle_Value", new[] { typeof(ExcelValue) }, offset);
+            // One byte asked for by SHORT_UPLOAD, read with its sign.
+            Assert.Equal(new object[] { 1, "-5" }, new object[] { offset.Length, offset.NowValue });
         }
     }
 }
