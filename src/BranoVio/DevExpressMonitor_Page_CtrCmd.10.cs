@@ -81,6 +81,8 @@ namespace BranoVio
                             // elements leave them unset.
                             if (i == 0)
                             {
+                                // The measured element values, shown in the array view.
+                                Value.ArrayValue = Enumerable.Repeat("0", CaliMoudle.dim).ToArray();
                                 ExcelValue Child_X = new ExcelValue();
                                 ExcelValue Child_Y = new ExcelValue();
                                 Value.Child_List_X = new List<ExcelValue>();

@@ -147,5 +147,25 @@ namespace BranoVio.Tests
             // One byte asked for by SHORT_UPLOAD, read with its sign.
             Assert.Equal(new object[] { 1, "-5" }, new object[] { offset.Length, offset.NowValue });
         }
+
+        [Fact]
+        public void MapFromNameList_ArrayViewShowsTheMeasuredCells()
+        {
+            var page = PageWithA2l();
+            List<ExcelValue> map = AddFromNameList(page, "Map");
+            // A reply for element 4, handled as the polling thread does: decoded, then filed in the map's values.
+            PClassMCAN_MBMS.XCP_ReceiveData = new byte[] { 0xFF, 0x05, 0xDC, 0, 0, 0, 0, 0 };
+            Call(page, "Caclulate_XCP_Excle_Value", new[] { typeof(ExcelValue) }, map[4]);
+            Call(page, "XCP_Add_Array_Value", new[] { typeof(List<ExcelValue>), typeof(ExcelValue) }, map, map[4]);
+
+            var grid = TestKit.Get<DataGridView>(page, "dgv_ChooseXCP_Name");
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+            Call(page, "表格ToolStripMenuItem_Click", new[] { typeof(object), typeof(EventArgs) }, null, EventArgs.Empty);
+            XCP_Array_Choose view = Application.OpenForms.OfType<XCP_Array_Choose>().Single();
+            string cell = (string)TestKit.Get<DataGridView>(view, "dgvArray").Rows[1].Cells[1].Value;
+            view.Close();
+            Assert.Equal("1.5", cell);   // element 4: X point 1, Y point 1 of 3
+        }
     }
 }
