@@ -403,7 +403,7 @@ namespace BranoVio
                     textBox6.Text = open.SafeFileName;
                 }
                 PClassAll.progressBarText = "正在加载A2L中，请稍等......";
-                // The progress dialog runs modally on its own thread while the A2L file is parsed
+                // The progress dialog is shown from its own thread while the A2L file is parsed
                 // on the UI thread. It is closed by aborting that thread, and ThreadPB's empty
                 // catch absorbs the resulting exception.
                 Thread thPb = new Thread(new ThreadStart(ThreadPB));
