@@ -364,6 +364,8 @@ namespace BranoVio.Tests
 
             TestKit.WaitFor(() => chart.Series[0].Points.Any(p => Math.Abs(p.Values[0] - 797.2) < 0.001));
             Assert.Contains(chart.Series[0].Points, p => Math.Abs(p.Values[0] - 796.8) < 0.001 || Math.Abs(p.Values[0] - 797.0) < 0.001);
+            // The end of the file is told in a message box, answered here (left open, it keeps the test host from exiting).
+            TestKit.WaitFor(() => { lock (dialogs.Messages) return dialogs.Messages.Contains("Finish playback!"); });
         }
 
         [Fact]
