@@ -339,6 +339,7 @@ namespace BranoVio.Tests
             PClassAll.SystemStartStatus = true;
             // Three MBMU1 frames 0x0601EE91 (total voltage, 0.1 V) logged the way the receive thread logs them.
             ThreadClass.Datestartime = DateTime.Now;
+            ThreadClass.CanDataBuf = new string[2, 800000];   // no frames of earlier tests
             ThreadClass.DataBufIndex = 1;
             ThreadClass.BufCount = 0;
             foreach (ushort volt in new ushort[] { 7968, 7970, 7972 })
