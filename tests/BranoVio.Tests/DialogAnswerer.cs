@@ -29,6 +29,18 @@ namespace BranoVio.Tests
             lock (answers) answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(which, act));
         }
 
+        // The next file dialog (Mono's CommonDialog form) is given this file name and accepted.
+        public void NextFile(string path)
+        {
+            const BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            Answer(f => f.GetType().GetField("owner", any)?.GetValue(f) is FileDialog, f =>
+            {
+                var dialog = TestKit.Get<FileDialog>(f, "owner");
+                TestKit.Get<Control>(dialog, "fileNameComboBox").Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            });
+        }
+
         public void Dispose()
         {
             answering = false;

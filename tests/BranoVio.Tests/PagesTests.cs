@@ -77,17 +77,6 @@ namespace BranoVio.Tests
             dialogs.Answer(which, act);
         }
 
-        // The next file dialog (Mono's CommonDialog form) is given this file name and accepted.
-        private void NextFile(string path)
-        {
-            When(f => f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog, f =>
-            {
-                var dialog = TestKit.Get<FileDialog>(f, "owner");
-                TestKit.Get<Control>(dialog, "fileNameComboBox").Text = path;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
-            });
-        }
-
         // DevExpressFormMain.UpdateText(page) then DisplayForm(page, panelControlMain).
         private T Show<T>(T page) where T : Form
         {
@@ -250,7 +239,7 @@ namespace BranoVio.Tests
             can.TakeSent();
             // Before any query the value cells are empty, and are exported as empty cells.
             string xls = dir + "MBMU.xls";
-            NextFile(xls);
+            dialogs.NextFile(xls);
             TestKit.Click(TestKit.Get<Control>(page, "simpleButtonMBMUPrint"));
             Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(xls).Take(4));   // an OLE2 (.xls) workbook
 
@@ -355,7 +344,7 @@ namespace BranoVio.Tests
             var page = Show(new DevExpressFormCurve());
             var signals = TestKit.Get<DevExpress.XtraEditors.CheckedComboBoxEdit>(page, "checkedComboBoxEditSignName2");
             var chart = TestKit.Get<DevExpress.XtraCharts.ChartControl>(page, "chartControl1");
-            NextFile(asc);
+            dialogs.NextFile(asc);
             Call(page, "textEditDataPath_ButtonClick", null, null);
             TestKit.Get<ComboBox>(page, "cmbBMU2").SelectedIndex = 0;
             string totalVolt = PClassMCAN_MBMS.List_MBMUData[0].Find(m => m.Comment == "测量电压").SignName;
@@ -402,7 +391,7 @@ namespace BranoVio.Tests
             var page = Show(new DevExpressFormHistoryData());
             var table = TestKit.Get<ComboBox>(page, "comboBoxEditProjectName");
             var grid = TestKit.Get<DataGridView>(page, "dataGridView1");
-            NextFile(data);
+            dialogs.NextFile(data);
             Call(page, "OpenDatabasePath", null, null);
             Assert.Equal(data, TestKit.Get<Control>(page, "textEditDataPath").Text);
             TestKit.Click(table);
@@ -445,7 +434,7 @@ namespace BranoVio.Tests
             var page = new DevExpressFormFlashDrv();
             string firmware = dir + "MBMU_V1.2.hex";
             File.WriteAllText(firmware, ":020000040800F2\r\n");
-            NextFile(firmware);
+            dialogs.NextFile(firmware);
             Call(page, "textEditFilePath_ButtonClick", null, null);
             Assert.Equal(firmware, TestKit.Get<Control>(page, "textEditFilePath").Text);
             Assert.True(TestKit.Get<Control>(page, "btGo").Enabled);

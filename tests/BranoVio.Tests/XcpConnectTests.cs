@@ -86,12 +86,7 @@ namespace BranoVio.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".A2L");
             File.WriteAllText(path, A2l);
-            dialogs.Answer(f => f.GetType().GetField("owner", Any)?.GetValue(f) is OpenFileDialog, f =>
-            {
-                var open = TestKit.Get<FileDialog>(f, "owner");
-                TestKit.Get<Control>(open, "fileNameComboBox").Text = path;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(open, new object[] { null, EventArgs.Empty });
-            });
+            dialogs.NextFile(path);
             Click("btReadA2L");
             File.Delete(path);
         }
