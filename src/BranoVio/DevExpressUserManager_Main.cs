@@ -210,7 +210,7 @@ namespace BranoVio
         }
         private void DevExpressUserManager_Main_Load(object sender, EventArgs e)
         {
-            tabNavigationPage3.PageVisible = false;
+            tabNavigationPage3.PageVisible = PClassAll.LoginUserLevel == 1 || PClassAll.LoginUserLevel == 2;
             tabPane1.SelectedPageIndex = 0;
 
             if (PClassAll.Language == 0)//中文

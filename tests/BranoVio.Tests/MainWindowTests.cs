@@ -114,15 +114,16 @@ namespace BranoVio.Tests
         public void UserManagement_LoginChangePasswordAndAddUser()
         {
             string users = PClassAll.source_Config_Address + PClassAll.DataBase_UserManangeInfo;
+            PClassAll.LoginUserLevel = 0; // nobody logged in, as at the program's start
             try
             {
-                // A wrong password keeps the dialog open; the right one logs in and closes it. The add-user tab is
-                // hidden until an administrator logs in in the dialog.
+                // A wrong password keeps the dialog open; the right one logs in and closes it. Nobody has logged in
+                // yet, so the add-user tab is not offered.
                 bool openAfterWrongPassword = false;
                 int tabsAtOpening = 0;
                 Answer("DevExpressUserManager_Main", f =>
                 {
-                    tabsAtOpening = TestKit.Get<TabControl>(f, "tabPane1").TabCount;
+                    tabsAtOpening = Tabs(f);
                     TestKit.Get<Control>(f, "txtUserName").Text = "admin";
                     TestKit.Get<Control>(f, "txtPassword").Text = "wrong";
                     Click(f, "btnConfirm");
@@ -139,11 +140,11 @@ namespace BranoVio.Tests
                 Assert.Equal(2, PClassAll.LoginUserLevel);
                 Assert.Equal("管理员: admin", Field<DevExpress.XtraBars.BarStaticItem>("barStaticUserText").Caption);
 
-                // After an administrator's login in the dialog (DisplayAddPage) the add-user tab is offered; adding a
-                // user leaves the logged-in user as he was.
+                // Opened again while the administrator is logged in, the same dialog offers the add-user tab; adding
+                // a user leaves the logged-in user as he was.
                 Answer("DevExpressUserManager_Main", f =>
                 {
-                    f.GetType().GetMethod("DisplayAddPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+                    tabsAtOpening = Tabs(f);
                     TestKit.Get<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 2;
                     TestKit.Get<Control>(f, "txtAddUserName").Text = "mwtest";
                     TestKit.Get<Control>(f, "txtAddUserPW").Text = "pw1";
@@ -151,6 +152,8 @@ namespace BranoVio.Tests
                     Click(f, "btnConfirm");
                 });
                 OpenUserManagement();
+                Assert.Equal(3, tabsAtOpening);
+                Assert.Contains("Add user succeed.", messages);
                 Assert.Equal("3", Query(users, "select Level from UserManagement where UserName='mwtest' and UserPassword='pw1'"));
                 Assert.Equal(2, PClassAll.LoginUserLevel);
                 Assert.Equal("管理员: admin", Field<DevExpress.XtraBars.BarStaticItem>("barStaticUserText").Caption);
@@ -167,6 +170,7 @@ namespace BranoVio.Tests
                 OpenUserManagement();
                 Assert.Contains("The password change is successful.", messages);
 
+                // The new user logs in; for a user the add-user tab is not offered at the next opening.
                 Answer("DevExpressUserManager_Main", f =>
                 {
                     TestKit.Get<DevExpress.XtraBars.Navigation.TabPane>(f, "tabPane1").SelectedPageIndex = 0;
@@ -176,10 +180,20 @@ namespace BranoVio.Tests
                 });
                 OpenUserManagement();
                 Assert.Equal("mwtest", PClassAll.LoginUserName);
+                Assert.Equal(3, PClassAll.LoginUserLevel);
                 Assert.Equal("普通用户: mwtest", Field<DevExpress.XtraBars.BarStaticItem>("barStaticUserText").Caption);
+
+                Answer("DevExpressUserManager_Main", f =>
+                {
+                    tabsAtOpening = Tabs(f);
+                    f.Close();
+                });
+                OpenUserManagement();
+                Assert.Equal(2, tabsAtOpening);
             }
             finally
             {
+                Field<Form>("devExpressUserManagerMain")?.Dispose();
                 Query(users, "delete from UserManagement where UserName='mwtest'");
             }
         }
@@ -249,13 +263,14 @@ namespace BranoVio.Tests
         // On the dialog's own thread: no message loop run after the click.
         private static void Click(Form form, string button) => TestKit.Click(TestKit.Get<Control>(form, button), pump: false);
 
-        // The user dialog as the navigation item opens it; the kept dialog is disposed after each use, so the next
-        // opening creates it again and the dialog answerer meets a new form each time.
+        // The user dialog as the navigation item opens it; the main window keeps the dialog and shows it again at
+        // the next opening.
         private void OpenUserManagement()
         {
             Call("ButChanageWindow_Click", NavItem("SysUserBar"), null);
-            Field<Form>("devExpressUserManagerMain").Dispose();
         }
+
+        private static int Tabs(Form userDialog) => TestKit.Get<TabControl>(userDialog, "tabPane1").TabCount;
 
         private T Field<T>(string name) => TestKit.Get<T>(main, name);
 
