@@ -29,13 +29,18 @@ namespace BranoVio.Tests
             lock (answers) answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(which, act));
         }
 
-        // The next file dialog (Mono's CommonDialog form) is given this file name and accepted.
+        // The next file dialog (Mono's CommonDialog form) is turned to this file's folder, given its name and
+        // accepted. It first looks in ~/Desktop, and while it looks in a folder that does not exist (a fresh home has
+        // no Desktop) it refuses every file name with a message box and stays open.
         public void NextFile(string path)
         {
             const BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
             Answer(f => f.GetType().GetField("owner", any)?.GetValue(f) is FileDialog, f =>
             {
                 var dialog = TestKit.Get<FileDialog>(f, "owner");
+                object view = TestKit.Get<object>(dialog, "mwfFileView");
+                view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) })
+                    .Invoke(view, new object[] { null, System.IO.Path.GetDirectoryName(path) });
                 TestKit.Get<Control>(dialog, "fileNameComboBox").Text = path;
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(dialog, new object[] { null, EventArgs.Empty });
             });
