@@ -325,23 +325,23 @@ namespace BranoVio.Tests
         [Fact]
         public void MbmuCountCalibrationWritesAndReadsBack()
         {
-            Field<TextBox>("tb_MBMU_NUM_OF_CSC_ByMBMU").Text = "6";
-            var feeder = new Thread(() =>
+            // The unit answers once the request is on the bus, whatever the UI thread is doing.
+            void ReplyTo(string request, byte[] reply) => new Thread(() =>
             {
-                for (int i = 0; i < 500 && !File.ReadAllText(can.Tx).Contains("1106AAEE FF 02 0B"); i++)
+                for (int i = 0; i < 500 && !File.ReadAllText(can.Tx).Contains(request); i++)
                     Thread.Sleep(10);
-                CtrPublicValue.MBMU_M2P = new byte[] { 0xFF, 0x01, 0x0B, 0, 0, 0, 0, 0 };
-            });
-            feeder.Start();
+                CtrPublicValue.MBMU_M2P = reply;
+            }).Start();
+            Field<TextBox>("tb_MBMU_NUM_OF_CSC_ByMBMU").Text = "6";
+            ReplyTo("1106AAEE FF 02 0B", new byte[] { 0xFF, 0x01, 0x0B, 0, 0, 0, 0, 0 });
             Click("simpleButtonMBMUWriteCSCByMBMU");
             TestKit.WaitFor(() => { lock (messages) return messages.Contains("标定成功！"); }, 8000);
             Assert.Contains("1106AAEE FF 02 0B 06 00 00 00 00", can.Sent());
             Assert.Equal(Enumerable.Repeat("1106AAEE FF 02 55 00 00 00 00 00", 3), can.Sent().Skip(can.Sent().Length - 3));
 
             can.TakeSent();
+            ReplyTo("1106AAEE 50 09", new byte[] { 0x50, 0x09, 5, 0, 0, 0, 0, 0 });
             Click("simpleButtonMBMURead");
-            Thread.Sleep(100);
-            CtrPublicValue.MBMU_M2P = new byte[] { 0x50, 0x09, 5, 0, 0, 0, 0, 0 };
             TestKit.WaitFor(() => Field<TextBox>("tb_MBMU_NUM_OF_SBMU").Text == "5");
             Assert.Equal("1106AAEE 50 09 00 00 00 00 00 00", can.Sent()[0]);
         }
