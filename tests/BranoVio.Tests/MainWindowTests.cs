@@ -64,7 +64,13 @@ namespace BranoVio.Tests
             Assert.True(NavItem("SettingBar").Enabled);
             Assert.False(NavItem("MonitoringBar").Enabled);
             Assert.Equal("开启记录ASC数据", PClassMCAN_MBMS.bt_save_asc);
-            TestKit.WaitFor(() => File.ReadAllText(asc).Contains("End Triggerblock"));
+            // Read letting writers in: Mono refuses the program's writer while a reader that shares only reading
+            // has the file open, and the program then drops the trace.
+            TestKit.WaitFor(() =>
+            {
+                using (var reader = new StreamReader(new FileStream(asc, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    return reader.ReadToEnd().Contains("End Triggerblock");
+            });
             string[] lines = File.ReadAllLines(asc);
             Assert.Equal("base hex timestamps absolute\t", lines[1]);
             Assert.Equal("0.001 1 18FF50E5x Rx d 8 01 02 03 04 05 06 07 08", lines[2]);
