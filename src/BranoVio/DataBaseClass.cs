@@ -29,6 +29,10 @@ namespace BranoVio
         public void OpenDBConnect(string database, string DatabasePW)
         {
             string connstring = "Data Source=" + database + ";Pooling=true;FailIfMissing=false";
+            if (!string.IsNullOrEmpty(DatabasePW))
+            {
+                connstring += ";Password=" + DatabasePW;
+            }
             DBconnection = new SQLiteConnection(connstring);
             dataSet = new DataSet();
             dataTable = new DataTable();
@@ -42,7 +46,7 @@ namespace BranoVio
         {
             if (dataSet.Tables.Count > 0)
             {
-                dataSet.Clear();
+                dataSet.Tables.Clear();
             }
             if (dataTable != null)
             {
@@ -93,6 +97,12 @@ namespace BranoVio
         {
             try
             {
+                command.CommandText = SQLStr;
+                adapter.SelectCommand = command;
+                if (dataSet.Tables["data"] != null)
+                {
+                    dataSet.Tables["data"].Clear();
+                }
                 adapter.Fill(dataSet, start, max, "data");
             }
             catch (Exception)
