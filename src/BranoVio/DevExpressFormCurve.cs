@@ -433,9 +433,9 @@ namespace BranoVio
                     SwiftPlotSeriesView swiftPlotSeriesView1 = new SwiftPlotSeriesView();
                     Series series = new Series();
 
-                    // Index 0 is treated as the MBMU branch. Other indexes, including MBMU02 and
-                    // above, look names up in the SBMU lists.
-                    if (cmbName.SelectedIndex == 0)
+                    // MBMU items look names up in the MBMU lists; SBMU items look them up in the
+                    // SBMU lists.
+                    if (Convert.ToString(cmbName.SelectedItem).Contains("MBMU"))
                     {
                         if (!addSeriesName(PClassMCAN_MBMS.List_MBMUData[0], chkSignName.Properties.Items[i].ToString(), series))
                             addSeriesName(PClassMCAN_MBMS.List_MBMUAlarm[0], chkSignName.Properties.Items[i].ToString(), series);
@@ -546,7 +546,11 @@ namespace BranoVio
                             continue;
                         }
 
-                        double TimeStamp = Convert.ToDouble(aData[0]);
+                        double TimeStamp;
+                        if (!double.TryParse(aData[0], out TimeStamp))
+                        {
+                            continue;
+                        }
                         // The first valid line seeds the reference time, so it is replayed with no
                         // delay.
                         if (dbDiff == 0) dbDiff = TimeStamp;
@@ -559,7 +563,12 @@ namespace BranoVio
 
                         // Any "0x" or trailing "x" in the identifier field is stripped, so hex
                         // with or without a prefix or suffix parses the same way.
-                        tempPlayBackData.ID = Convert.ToUInt32("0x" + aData[2].ToUpper().Replace("X", ""), 16);
+                        uint parsedID;
+                        if (!uint.TryParse(aData[2].ToUpper().Replace("X", ""), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out parsedID))
+                        {
+                            continue;
+                        }
+                        tempPlayBackData.ID = parsedID;
 
                         byte[] tempData = new byte[8];
 
@@ -570,7 +579,13 @@ namespace BranoVio
                                 blReadFile = false;
                                 break;
                             }
-                            tempData[i - 6] = (byte)Convert.ToUInt16(aData[i], 16);
+                            ushort parsedByte;
+                            if (!ushort.TryParse(aData[i].ToUpper().Replace("0X", ""), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out parsedByte))
+                            {
+                                blReadFile = false;
+                                break;
+                            }
+                            tempData[i - 6] = (byte)parsedByte;
                         }
 
                         tempPlayBackData.Data = tempData;
