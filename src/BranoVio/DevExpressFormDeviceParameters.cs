@@ -565,18 +565,17 @@ namespace BranoVio
             DataReceiveThreadMBMU.IsBackground = true;
             DataReceiveThreadMBMU.Start();
 
-            var temp = new StringBuilder();
             for (int i = 0; i < MbmuNum; i++)
             {
-                // Every slot, and all six version arrays, now point to one shared builder, so
-                // whatever is appended to any of them appears in all of them, and the builders
-                // created in the Load handler are discarded.
-                MBMU_SW_Ver[i] = temp;
-                MBMU_HW_Ver[i] = temp;
-                IMM_SW_Ver[i] = temp;
-                IMM_HW_Ver[i] = temp;
-                ETH_HW_Ver[i] = temp;
-                ETH_SW_Ver[i] = temp;
+                // Every slot of all six version arrays gets its own fresh builder, so each cell
+                // shows only its own text, and the builders created in the Load handler are
+                // replaced.
+                MBMU_SW_Ver[i] = new StringBuilder();
+                MBMU_HW_Ver[i] = new StringBuilder();
+                IMM_SW_Ver[i] = new StringBuilder();
+                IMM_HW_Ver[i] = new StringBuilder();
+                ETH_HW_Ver[i] = new StringBuilder();
+                ETH_SW_Ver[i] = new StringBuilder();
             }
         }
 
@@ -595,16 +594,15 @@ namespace BranoVio
             DataReceiveThreadSBMU.IsBackground = true;
             DataReceiveThreadSBMU.Start();
 
-            var temp = new StringBuilder(); 
             for (int i = 0; i < SbmuNum; i++)
             {
-                // As in the MBMU case, all SBMU and CSC version slots share one builder after this
-                // loop, so their grid cells always show identical text.
-                SBMU_SW_Ver[i] = temp;
-                SBMU_HW_Ver[i] = temp;
-                CSC_SW_Ver_G128[i] = temp;
-                CSC_HW_Ver[i] = temp;
-                CSC_SW_Ver_AC7811[i] = temp;
+                // As in the MBMU case, every SBMU and CSC version slot gets its own fresh builder
+                // after this loop, so each grid cell shows only its own text.
+                SBMU_SW_Ver[i] = new StringBuilder();
+                SBMU_HW_Ver[i] = new StringBuilder();
+                CSC_SW_Ver_G128[i] = new StringBuilder();
+                CSC_HW_Ver[i] = new StringBuilder();
+                CSC_SW_Ver_AC7811[i] = new StringBuilder();
             }
         }
 
