@@ -370,7 +370,7 @@ namespace BranoVio
                 // The chart takes every row of the selected rack from the chosen table, with no
                 // paging. The signal name is quoted as a column identifier.
                 DataBase.sql = "select  Date ," + QuoteName(comboBoxEditSignName.Text) + " from " + QuoteName(comboBoxEditProjectName.Text) +
-                    " where BMSnID =" + Convert.ToInt32(spinEditTankNo.Value).ToString();
+                    (comboBoxEditProjectName.Text == "BMS0Data" ? "" : " where BMSnID =" + Convert.ToInt32(spinEditTankNo.Value).ToString());
                 System.Data.DataTable dt = DataBase.SelectDB();   //将数据库中的数据表赋值给dt
                 DataBase.CloseDBConnect();    //关闭数据库
                 //将数据库查询出来的日期和数据对应地添加到Point里."
@@ -481,6 +481,8 @@ namespace BranoVio
             comboBoxEditSignName.Items.Clear();
             // This reads SelectedItem rather than Text, so the signal list follows the item chosen
             // from the list.
+            if (comboBoxEditProjectName.SelectedItem == null)
+                return;
             string tn = comboBoxEditProjectName.SelectedItem.ToString();
             ExcelHelper excelHelper2 = new ExcelHelper();
             string dataBasePath1 = textEditDataPath.Text;
