@@ -161,10 +161,10 @@ namespace BranoVio
 
                 //2018年4月，SBMU柜号SBMUNO从0开始
                 DetailDataTable.Rows[j][0] = PClassMCAN_SBMS.CurrentSelectSBMSNo + 1;
-                // CSC and cell numbers are derived from the voltage count. Row 13 with 12 cells
+                // CSC and cell numbers are derived from the rows per CSC. Row 13 with 12 rows
                 // per CSC shows CSC 02, cell 02.
-                DetailDataTable.Rows[j][1] = (j / PClassMCAN.CscVolNum_Actual + 1).ToString("00");
-                DetailDataTable.Rows[j][2] = (j % PClassMCAN.CscVolNum_Actual + 1).ToString("00");
+                DetailDataTable.Rows[j][1] = (j / Math.Max(PClassMCAN.CscVolNum_Actual, PClassMCAN.CscTempNum_Actual) + 1).ToString("00");
+                DetailDataTable.Rows[j][2] = (j % Math.Max(PClassMCAN.CscVolNum_Actual, PClassMCAN.CscTempNum_Actual) + 1).ToString("00");
             }
 
             //绑定表格
