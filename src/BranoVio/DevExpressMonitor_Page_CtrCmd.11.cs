@@ -14,6 +14,8 @@ namespace BranoVio
 
             // The status frame's data bytes are not set here. Its bits are only cleared below, per
             // tank or all at once.
+            ThreadClass.blControlONOFF = false;
+            ThreadClass.blM2SCMD1 = false;
             ThreadClass.TxBufControlStatue[0].Init();
             ThreadClass.TxBufControlStatue[0].ExternFlag = 1;
             ThreadClass.TxBufControlStatue[0].SendType = 0;//单条发送
