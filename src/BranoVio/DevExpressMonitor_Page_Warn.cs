@@ -62,8 +62,8 @@ namespace BranoVio
         
         /// <summary>
         /// Loads the decrypted "alarmSolution" file from the SignalTable folder into
-        /// alarmSolutionLines. If no such file exists the field stays null, and the timer and click
-        /// handlers then throw when they read it.
+        /// alarmSolutionLines. If no such file exists the field stays null, and the alarms are listed
+        /// by their raw names with no checks or solutions.
         /// </summary>
         private void getWarningTXT()
         {
@@ -141,7 +141,7 @@ namespace BranoVio
                 // A new alarm hides the solution pane until a check is picked.
                 this.gcAlarmSolution.Visible = false;
                 List<string> list = new List<string>();
-                for (int i = 0; i < this.alarmSolutionLines.Length; i++)
+                for (int i = 0; this.alarmSolutionLines != null && i < this.alarmSolutionLines.Length; i++)
                 {
                     string[] strArray = this.alarmSolutionLines[i].Split(new char[] { '\t' }).ToList<string>().ToArray();
                     // An alarm matches a table row when the part after the first '-' in the
@@ -243,14 +243,14 @@ namespace BranoVio
                             // Language is 0. For example, type "BMU1" with a table hit shows
                             // "BMU1-" plus column 1.
                             list[i].displayName = list[i].bmuType + "-" + list[i].alarmName;
-                            for (int j = 0; j < this.alarmSolutionLines.Count<string>(); j++)
+                            for (int j = 0; this.alarmSolutionLines != null && j < this.alarmSolutionLines.Length; j++)
                             {
                                 string[] source = this.alarmSolutionLines[j].Split(new char[] { '\t' }).ToList<string>().ToArray();
                                 // This comparison is exact and case-sensitive, unlike the trimmed,
                                 // upper-cased match used in the click handlers.
                                 if (list[i].alarmName == source[0])
                                 {
-                                    if (PClassAll.Language == 0)
+                                    if (PClassAll.Language == 0 && source.Length > 1)
                                         list[i].displayName = list[i].bmuType + "-" + source[1];
                                     else
                                         list[i].displayName = list[i].bmuType + "-" + source[0];
