@@ -265,7 +265,7 @@ namespace BranoVio
             try
             {
                 SQLiteCommand cmd = new SQLiteCommand(ProduceName, conn);
-                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandType = CommandType.Text;
                 SQLiteParameter[] Par = GetParameter(cmd);
                 for (int i = 0; i < Par.Length; i++)
                 {
@@ -308,7 +308,7 @@ namespace BranoVio
             {
                 SQLiteCommand cmd = new SQLiteCommand(ProduceName, conn);
                 cmd.CommandTimeout = 1000;
-                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandType = CommandType.Text;
                 SQLiteParameter[] Par = GetParameter(cmd);
                 for (int i = 0; i < Par.Length; i++)
                 {
@@ -339,7 +339,7 @@ namespace BranoVio
             {
                 SQLiteCommand cmd = new SQLiteCommand(ProduceName, conn);
                 cmd.CommandTimeout = 1000;
-                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandType = CommandType.Text;
                 SQLiteParameter[] Par = GetParameter(cmd);
                 for (int i = 0; i < Par.Length; i++)
                 {
