@@ -686,6 +686,8 @@ namespace BranoVio
         {
             // Init runs before any bits are ORed in, so bits from an earlier press do not carry
             // over into the tank bitmap. This assumes Init clears the data.
+            ThreadClass.blControlONOFF = false;
+            ThreadClass.blM2SCMD1 = false;
             ThreadClass.TxBufControlStatue[0].Init();
             ThreadClass.TxBufControlStatue[0].ExternFlag = 1;
             ThreadClass.TxBufControlStatue[0].SendType = 0;
