@@ -197,6 +197,13 @@ namespace BranoVio.Tests
             Assert.Equal("---", dialog.DetailDataTable.Rows[4][4]);
             Assert.Equal("Error", TestKit.Get<Control>(dialog, "labCheckResult").Text);
             dialog.Dispose();
+
+            // With more temperatures than cells, each CSC has a row per temperature, and the rows are numbered so.
+            PClassMCAN.CscTempNum_Actual = 6;
+            dialog = new DevExpressFormMonitorDetailData();
+            Assert.Equal(new object[] { "01", "05" }, dialog.DetailDataTable.Rows[4].ItemArray.Skip(1).Take(2));
+            Assert.Equal(new object[] { "02", "01" }, dialog.DetailDataTable.Rows[6].ItemArray.Skip(1).Take(2));
+            dialog.Dispose();
         }
 
         [Fact]
@@ -223,6 +230,18 @@ namespace BranoVio.Tests
             Decoded(PClassMCAN_MBMS.List_MBMUAlarm[0], "系统过压", "0");
             PClassMCAN.GetAllMaxLevelWarningInfo();
             TestKit.WaitFor(() => alarms.Items.Count == 0 && checks.Items.Count == 0);
+
+            // A project without the alarm solution table still lists its alarms; they offer no checks.
+            page.Dispose();
+            foreach (string file in Directory.GetFiles(dir + "SignalTable\\", "alarmSolution*")) File.Delete(file);
+            page = Show(new DevExpressMonitor_Page_Warn());
+            alarms = TestKit.Get<ListBox>(page, "lbCurrentAlarm");
+            Decoded(PClassMCAN_MBMS.List_MBMUAlarm[0], "系统过压", "1");
+            PClassMCAN.GetAllMaxLevelWarningInfo();
+            TestKit.WaitFor(() => alarms.Items.Count == 1);
+            alarms.SelectedIndex = 0;
+            TestKit.Click(alarms);
+            Assert.Empty(TestKit.Get<ListBox>(page, "lbAlarmCheck").Items);
         }
 
         [Fact]
@@ -340,6 +359,10 @@ namespace BranoVio.Tests
             ThreadClass.savelog();
             string asc = PClassAll.FilePath + "\\LogFile\\" + ThreadClass.Datestartime.ToString("yy_MMdd_HHmmss") + "_2.ASC";
             Assert.True(File.Exists(asc));
+            // A statistics line (16 fields, no frame) before the last frame, as trace tools write them, is passed over.
+            var lines = File.ReadAllLines(asc).ToList();
+            lines.Insert(lines.Count - 2, lines[lines.Count - 3].Split(' ')[0] + " Statistic: D 3 R 3 XD 0 XR 0 E 0 O 0 B 0.13%");
+            File.WriteAllLines(asc, lines);
 
             var page = Show(new DevExpressFormCurve());
             var signals = TestKit.Get<DevExpress.XtraEditors.CheckedComboBoxEdit>(page, "checkedComboBoxEditSignName2");
