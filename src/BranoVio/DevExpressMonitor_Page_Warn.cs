@@ -100,8 +100,7 @@ namespace BranoVio
                 PClassMCAN_MBMS.fileData data = data2;
                 if (data.fileName.Equals("alarmSolution"))
                 {
-                    List<string> list2 =  PClassMCAN_MBMS.getDecryption(data);
-                    this.alarmSolutionLines = list2.ToArray();
+                    this.alarmSolutionLines = PClassMCAN_MBMS.getDecryption(data).ToArray();
                     // Only the first file named "alarmSolution" is used.
                     return;
                 }
@@ -143,7 +142,7 @@ namespace BranoVio
                 List<string> list = new List<string>();
                 for (int i = 0; this.alarmSolutionLines != null && i < this.alarmSolutionLines.Length; i++)
                 {
-                    string[] strArray = this.alarmSolutionLines[i].Split(new char[] { '\t' }).ToList<string>().ToArray();
+                    string[] strArray = this.alarmSolutionLines[i].Split('\t');
                     // An alarm matches a table row when the part after the first '-' in the
                     // displayed text equals column 0 or column 1, ignoring case and surrounding
                     // spaces. Text with no '-' makes index 1 throw, and so does a table row with
@@ -164,7 +163,7 @@ namespace BranoVio
                 }
                 // Several rows can share one check and differ only in their solution, so
                 // duplicates are removed before the list is filled.
-                list = list.Distinct<string>().ToList<string>();
+                list = list.Distinct().ToList();
                 for (int j = 0; j < list.Count; j++)
                 {
                     this.lbAlarmCheck.Items.Add(list[j]);
@@ -193,9 +192,9 @@ namespace BranoVio
                     this.gcAlarmSolution.Visible = true;
                     this.btAlarmSolution.Clear();
                     List<string> list = new List<string>();
-                    for (int i = 0; i < this.alarmSolutionLines.Count<string>(); i++)
+                    for (int i = 0; i < this.alarmSolutionLines.Length; i++)
                     {
-                        string[] strArray = this.alarmSolutionLines[i].Split(new char[] { '\t' }).ToList<string>().ToArray();
+                        string[] strArray = this.alarmSolutionLines[i].Split('\t');
                         // The check is matched against both language columns, so a selection still
                         // resolves after the language setting changes.
                         if (!((strArray[0].Trim().ToUpper() != selectedMsg.Split(new char[] { '-' })[1].Trim().ToUpper()) && (strArray[1].Trim().ToUpper() != selectedMsg.Split(new char[] { '-' })[1].Trim().ToUpper())) && ((strArray[2] == selectedCheckMsg) || (strArray[4] == selectedCheckMsg)))
@@ -234,9 +233,9 @@ namespace BranoVio
                             list.Add(ThreadClass.ltAlarmMessage[i]);
                         }
                     }
-                    if (list.Count<CanDataModel>() > 0)
+                    if (list.Count > 0)
                     {
-                        for (int i = 0; i < list.Count<CanDataModel>(); i++)
+                        for (int i = 0; i < list.Count; i++)
                         {
                             // The name defaults to the raw alarm name, and a table row whose
                             // column 0 equals it replaces this with the column 1 text when
@@ -245,7 +244,7 @@ namespace BranoVio
                             list[i].displayName = list[i].bmuType + "-" + list[i].alarmName;
                             for (int j = 0; this.alarmSolutionLines != null && j < this.alarmSolutionLines.Length; j++)
                             {
-                                string[] source = this.alarmSolutionLines[j].Split(new char[] { '\t' }).ToList<string>().ToArray();
+                                string[] source = this.alarmSolutionLines[j].Split('\t');
                                 // This comparison is exact and case-sensitive, unlike the trimmed,
                                 // upper-cased match used in the click handlers.
                                 if (list[i].alarmName == source[0])
@@ -277,7 +276,7 @@ namespace BranoVio
                         if (flag || (this.lbCurrentAlarm.Items.Count != list.Count))
                         {
                             this.lbCurrentAlarm.Items.Clear();
-                            for (int j = 0; j < list.Count<CanDataModel>(); j++)
+                            for (int j = 0; j < list.Count; j++)
                             {
                                 if (string.IsNullOrEmpty(list[j].displayName))
                                     list[j].displayName = list[j].bmuType + "-" + list[j].alarmName;

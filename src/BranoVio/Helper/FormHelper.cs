@@ -206,7 +206,7 @@ namespace BranoVio.Helper
                         foreach (string item in aa)
                         {
                             val = item;
-                            List<string> arr = val.Split('\t').ToList<string>();
+                            List<string> arr = val.Split('\t').ToList();
                             // A line with fewer than three fields throws here and aborts the rest
                             // of this file through the outer catch.
                             if (arr[2] == "地址间隔")
@@ -241,7 +241,7 @@ namespace BranoVio.Helper
                         foreach (string item in aa)
                         {
                             val = item;
-                            List<string> arr = val.Split('\t').ToList<string>();
+                            List<string> arr = val.Split('\t').ToList();
                             if (arr[2] == "地址间隔")
                             {
                                 PClassMCAN_SBMS.ToEMS_SBMUAlarm_interval = Convert.ToUInt16(arr[0], 16);
