@@ -178,7 +178,7 @@ namespace BranoVio
                     MessageBox.Show("标定值不能为空！");
                 }
             }
-            else if (Convert.ToInt16(tb_MBMU_NUM_OF_SBMU.Text) <= 0 || Convert.ToInt16(tb_MBMU_NUM_OF_SBMU.Text) > 20)
+            else if (!short.TryParse(tb_MBMU_NUM_OF_SBMU.Text, out short value) || value <= 0 || value > 20)
             {
                 if (PClassAll.Language == 1)
                 {
@@ -228,7 +228,7 @@ namespace BranoVio
                     MessageBox.Show("标定值不能为空！");
                 }
             }
-            else if (Convert.ToInt16(tb_MBMU_MIN_NUM_OF_ONLINE_SBMU.Text) <= 0 || Convert.ToInt16(tb_MBMU_MIN_NUM_OF_ONLINE_SBMU.Text) > 20)
+            else if (!short.TryParse(tb_MBMU_MIN_NUM_OF_ONLINE_SBMU.Text, out short value) || value <= 0 || value > 20)
             {
                 if (PClassAll.Language == 1)
                 {
@@ -397,7 +397,7 @@ namespace BranoVio
                     MessageBox.Show("标定值不能为空！");
                 }
             }
-            else if (Convert.ToInt16(tb_MBMU_NUM_OF_CSC_BySBMU.Text) <= 0 || Convert.ToInt16(tb_MBMU_NUM_OF_CSC_BySBMU.Text) > 31)
+            else if (!short.TryParse(tb_MBMU_NUM_OF_CSC_BySBMU.Text, out short value) || value <= 0 || value > 31)
             {
                 if (PClassAll.Language == 1)
                 {
@@ -448,7 +448,7 @@ namespace BranoVio
                     MessageBox.Show("标定值不能为空！");
                 }
             }
-            else if (Convert.ToInt16(tb_MBMU_NUM_OF_CSC_ByMBMU.Text) <= 0 || Convert.ToInt16(tb_MBMU_NUM_OF_CSC_ByMBMU.Text) > 8)
+            else if (!short.TryParse(tb_MBMU_NUM_OF_CSC_ByMBMU.Text, out short value) || value <= 0 || value > 8)
             {
                 if (PClassAll.Language == 1)
                 {
@@ -500,7 +500,7 @@ namespace BranoVio
                     MessageBox.Show("标定值不能为空！");
                 }
             }
-            else if (Convert.ToInt16(tb_ETH_NUM_OF_SBMU.Text) <= 0 || Convert.ToInt16(tb_ETH_NUM_OF_SBMU.Text) > 20)
+            else if (!short.TryParse(tb_ETH_NUM_OF_SBMU.Text, out short value) || value <= 0 || value > 20)
             {
                 if (PClassAll.Language == 1)
                 {
@@ -545,7 +545,7 @@ namespace BranoVio
                     MessageBox.Show("标定值不能为空！");
                 }
             }
-            else if (Convert.ToInt16(tb_ETH_MIN_NUM_OF_ONLINE_SBMU.Text) <= 0 || Convert.ToInt16(tb_ETH_MIN_NUM_OF_ONLINE_SBMU.Text) > 20)
+            else if (!short.TryParse(tb_ETH_MIN_NUM_OF_ONLINE_SBMU.Text, out short value) || value <= 0 || value > 20)
             {
                 if (PClassAll.Language == 1)
                 {
@@ -835,7 +835,7 @@ namespace BranoVio
         }
         private void simpleButtonCSCRead_Click(object sender, EventArgs e)
         {
-            MBMUSetCode = 0x01;
+            MBMUSetCode = 0x09;
             CtrPublicValue.MBMU_M2P = new byte[8];
             tb_MBMU_NUM_OF_SBMU.Clear();
             Thread thread = new Thread(new ThreadStart(MBMUReadD));
@@ -846,7 +846,7 @@ namespace BranoVio
 
         private void simpleButtonOnlineCSCWrite_Click(object sender, EventArgs e)
         {
-            MBMUSetCode = 0x02;
+            MBMUSetCode = 0x10;
             if (tb_MBMU_MIN_NUM_OF_ONLINE_SBMU.Text.Trim() == "")
             {
                 if (PClassAll.Language == 1)

@@ -126,19 +126,19 @@ namespace BranoVio
             switch(str)
             {
                 default: result = 0x00; break;
-                case "无效": result = 0x00; break;
-                case "SBMU供电驱动": result = 0x01; break;
-                case "IMM供电驱动": result = 0x02; break;
-                case "绿灯驱动": result = 0x03; break;
-                case "红灯驱动": result = 0x04; break;
-                case "黄灯驱动": result = 0x05; break;
-                case "急停输出驱动": result = 0x06; break;
-                case "编码使能": result = 0x07; break;
-                case "MBMU客制化驱动1": result = 0x08; break;
-                case "MBMU客制化驱动2": result = 0x09; break;
-                case "MBMU客制化驱动3": result = 0x10; break;
-                case "MBMU客制化驱动4": result = 0x11; break;
-                case "MBMU客制化驱动5": result = 0x12; break;
+                case "无效": case "Invalid": result = 0x00; break;
+                case "SBMU供电驱动": case "SBMU Power": result = 0x01; break;
+                case "IMM供电驱动": case "IMM Power": result = 0x02; break;
+                case "绿灯驱动": case "Green light": result = 0x03; break;
+                case "红灯驱动": case "Red light": result = 0x04; break;
+                case "黄灯驱动": case "Yellow light": result = 0x05; break;
+                case "急停输出驱动": case "Estop Output": result = 0x06; break;
+                case "编码使能": case "SBMU Encode": result = 0x07; break;
+                case "MBMU客制化驱动1": case "MBMU CustDriver 1": result = 0x08; break;
+                case "MBMU客制化驱动2": case "MBMU CustDriver 2": result = 0x09; break;
+                case "MBMU客制化驱动3": case "MBMU CustDriver 3": result = 0x10; break;
+                case "MBMU客制化驱动4": case "MBMU CustDriver 4": result = 0x11; break;
+                case "MBMU客制化驱动5": case "MBMU CustDriver 5": result = 0x12; break;
             }
             return result;
         }
@@ -148,21 +148,21 @@ namespace BranoVio
             switch (str)
             {
                 default: result = 0x00; break;
-                case "无效": result = 0x00; break;
-                case "红灯驱动": result = 0x01; break;
-                case "黄灯驱动": result = 0x02; break;
-                case "绿灯驱动": result = 0x03; break;
-                case "SBMU编码使能": result = 0x04; break;
-                case "CSC供电驱动": result = 0x05; break;
-                case "CSC编码使能": result = 0x06; break;
-                case "SBMU客制化驱动1": result = 0x07; break;
-                case "SBMU客制化驱动2": result = 0x08; break;
-                case "SBMU客制化驱动3": result = 0x09; break;
+                case "无效": case "Invalid": result = 0x00; break;
+                case "红灯驱动": case "Red light": result = 0x01; break;
+                case "黄灯驱动": case "Yellow light": result = 0x02; break;
+                case "绿灯驱动": case "Green light": result = 0x03; break;
+                case "SBMU编码使能": case "SBMU Encode": result = 0x04; break;
+                case "CSC供电驱动": case "CSC Power": result = 0x05; break;
+                case "CSC编码使能": case "CSC Encode": result = 0x06; break;
+                case "SBMU客制化驱动1": case "SBMU CustDriver 1": result = 0x07; break;
+                case "SBMU客制化驱动2": case "SBMU CustDriver 2": result = 0x08; break;
+                case "SBMU客制化驱动3": case "SBMU CustDriver 3": result = 0x09; break;
                 // The three relay drives are placed at the top of the byte range, 0xFD to 0xFF,
                 // apart from the port codes 0x01 to 0x09.
-                case "主正继电器驱动": result = 0xFD; break;
-                case "主负继电器驱动": result = 0xFE; break;
-                case "预充继电器驱动": result = 0xFF; break;
+                case "主正继电器驱动": case "Main_positive relay": result = 0xFD; break;
+                case "主负继电器驱动": case "Main_negative relay": result = 0xFE; break;
+                case "预充继电器驱动": case "Pre_charged relay": result = 0xFF; break;
             }
             return result;
         }
@@ -200,8 +200,7 @@ namespace BranoVio
                 // arguments are rewritten.
                 frame_Info[0].Data[1] = 0x06;
                 // The port code comes from the selected item's text, which is matched against the
-                // Chinese labels only. With English items every port falls to the default case and
-                // the code is 0x00.
+                // Chinese and the English labels.
                 frame_Info[0].Data[2] = getMBMUPortCode(comboBoxPort.SelectedItem.ToString());
                 // The drive type is sent as the raw combo index, so the order of comboBoxType's
                 // items is part of the command encoding.

@@ -283,6 +283,20 @@ namespace BranoVio.Tests
             Assert.Contains(sent, l => l.StartsWith("11AAEE ") && l.EndsWith(" 00 40 00 00 00 00 00"));
             Assert.Contains(sent, l => l.StartsWith("11AAEE ") && l.EndsWith(" 00 80 00 00 00 00 00"));
             Assert.Equal("1101AAEE 02 06 03 01 00 00 00 00", sent[sent.Count - 2]);
+
+            // With the English port names the same ports get the same codes, for the MBMU and for a rack's SBMU.
+            PClassAll.Language = 1;
+            Field<ComboBox>("comboBoxBMU").SelectedIndex = 1;
+            Field<ComboBox>("comboBoxBMU").SelectedIndex = 0;
+            Field<ComboBox>("comboBoxPort").SelectedIndex = 3;
+            can.TakeSent();
+            Click("simpleButton1");
+            Assert.Equal("1101AAEE 02 06 03 01 00 00 00 00", can.Sent()[1]);
+            Field<ComboBox>("comboBoxBMU").SelectedIndex = 1;
+            Field<ComboBox>("comboBoxPort").SelectedIndex = 10;
+            can.TakeSent();
+            Click("simpleButton1");
+            Assert.Equal("11017FEE FF 02 0F FD 01 00 00 00", can.Sent()[1]);
         }
 
         [Fact]
@@ -332,6 +346,11 @@ namespace BranoVio.Tests
                     Thread.Sleep(10);
                 CtrPublicValue.MBMU_M2P = reply;
             }).Start();
+            // A count that is no number is refused as one out of range is, and nothing is sent.
+            Field<TextBox>("tb_MBMU_NUM_OF_SBMU").Text = "abc";
+            Click("simpleButtonMBMUWrite");
+            lock (messages) Assert.Equal("输入值范围：1~20。请重新输入！", messages.Last());
+            Assert.Empty(can.Sent());
             Field<TextBox>("tb_MBMU_NUM_OF_CSC_ByMBMU").Text = "6";
             ReplyTo("1106AAEE FF 02 0B", new byte[] { 0xFF, 0x01, 0x0B, 0, 0, 0, 0, 0 });
             Click("simpleButtonMBMUWriteCSCByMBMU");
