@@ -377,9 +377,9 @@ namespace BranoVio
             {
                 for (int i = 0; i < FormPublicValue.ListChooseXCP_Value.Count(); i++)
                 {
-                    // Names are compared only up to the first '['. Deleting one element of an
-                    // array therefore removes every element of that array from the shared list.
-                    if (FormPublicValue.ListChooseXCP_Value[i].Name.Split('[')[0] == names[k].Split('[')[0])
+                    // Whole names are compared, so deleting one element row of an array removes
+                    // only that element from the shared list, as only its row leaves the grid.
+                    if (FormPublicValue.ListChooseXCP_Value[i].Name == names[k])
                     {
                         FormPublicValue.ListChooseXCP_Value.RemoveAt(i);
                         // After a removal the scan restarts from index 0, because RemoveAt shifts
@@ -511,10 +511,9 @@ namespace BranoVio
             DateTime ReadTime = DateTime.Now;
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "数据文件（*.csv）|*.csv";
-            // The proposed file name drops the last four characters of the selected table name.
-            // That text needs at least four characters, or Substring throws; this call sits
-            // outside the try block.
-            saveFileDialog1.FileName = "XCP_" + CB_ExcelName.Text.Substring(0, CB_ExcelName.Text.Length - 4) + "_" + ReadTime.ToString("MMddHHmm");
+            // The proposed file name holds the selected table name, which the combo list already
+            // shows without its extension.
+            saveFileDialog1.FileName = "XCP_" + CB_ExcelName.Text + "_" + ReadTime.ToString("MMddHHmm");
             saveFileDialog1.RestoreDirectory = true;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {

@@ -71,10 +71,10 @@ namespace BranoVio.Tests
             var page = PageWithA2l();
             string dir = Path.Combine(Path.GetTempPath(), "xcp_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(dir);
-            File.WriteAllText(dir + "Demo.txt", "Describe\tName\tValue\r\nMap\tMap\t1,2,3,4,5,6,7,8,9,10,11,12,\r\n");
+            File.WriteAllText(dir + "Abc.txt", "Describe\tName\tValue\r\nMap\tMap\t1,2,3,4,5,6,7,8,9,10,11,12,\r\n");
             TestKit.Set(page, "XCP_ExcelPath", dir);
             var combo = TestKit.Get<ComboBox>(page, "CB_ExcelName");
-            combo.Items.Add("Demo");
+            combo.Items.Add("Abc");
             combo.SelectedIndex = 0;
 
             Assert.Equal(0, FormPublicValue.CB_ExcelNameSelect);
@@ -84,6 +84,14 @@ namespace BranoVio.Tests
             Assert.Equal("30000201", map0.Child_List_X[1].Address);
             Assert.Equal("30000212", map0.Child_List_Y[2].Address);
             Assert.Equal(1, map0.Child_List_X[1].Length);
+
+            // The table is saved as CSV, whatever the length of its name.
+            using (var dialogs = new DialogAnswerer(DialogResult.OK))
+            {
+                dialogs.NextFile(dir + "saved.csv");
+                Call(page, "保存ToolStripMenuItem_Click", new[] { typeof(object), typeof(EventArgs) }, null, EventArgs.Empty);
+            }
+            Assert.Contains(",Map[1],", File.ReadAllText(dir + "saved.csv"));
             Directory.Delete(dir, true);
         }
 
@@ -166,6 +174,13 @@ namespace BranoVio.Tests
             string cell = (string)TestKit.Get<DataGridView>(view, "dgvArray").Rows[1].Cells[1].Value;
             view.Close();
             Assert.Equal("1.5", cell);   // element 4: X point 1, Y point 1 of 3
+
+            // Deleting one element's row takes only that element off the watch list.
+            grid.ClearSelection();
+            grid.Rows[2].Selected = true;
+            Call(page, "删除ToolStripMenuItem_Click", new[] { typeof(object), typeof(EventArgs) }, null, EventArgs.Empty);
+            Assert.Equal(11, grid.RowCount);
+            Assert.Equal(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value), FormPublicValue.ListChooseXCP_Value.Select(v => v.Name));
         }
     }
 }
