@@ -50,6 +50,7 @@ namespace BranoVio
         public static List<double>[] TempDiff;                  // 温度差
         public static List<double>[] HighTemp;                  // 高温
         public static List<double>[] BMSSOC;                    // BMSSOC
+        public static List<double>[] ChargeVoltageSOC;          // 电压采样时的BMSSOC
         public static List<double>[] BMSActualSOC;              // BMS实际SOC
         public static List<double>[] ChargeGeneratorCapacity;   // 充电机充电容量
         public static List<double>[] CalculateCapacityEverySecond; // 计算实际充电容量
@@ -489,6 +490,7 @@ namespace BranoVio
             TempDiff = new List<double>[PClassEMS.ChargeGeneratorNum];
             HighTemp = new List<double>[PClassEMS.ChargeGeneratorNum];
             BMSSOC = new List<double>[PClassEMS.ChargeGeneratorNum];
+            ChargeVoltageSOC = new List<double>[PClassEMS.ChargeGeneratorNum];
             BMSActualSOC = new List<double>[PClassEMS.ChargeGeneratorNum];
             ChargeGeneratorCapacity = new List<double>[PClassEMS.ChargeGeneratorNum];
             CalculateCapacityEverySecond = new List<double>[PClassEMS.ChargeGeneratorNum];
@@ -502,6 +504,7 @@ namespace BranoVio
                 TempDiff[i] = new List<double>();
                 HighTemp[i] = new List<double>();
                 BMSSOC[i] = new List<double>();
+                ChargeVoltageSOC[i] = new List<double>();
                 BMSActualSOC[i] = new List<double>();
                 ChargeGeneratorCapacity[i] = new List<double>();
                 CalculateCapacityEverySecond[i] = new List<double>();
@@ -529,6 +532,8 @@ namespace BranoVio
                         TempDiff[i].Clear();
                         HighTemp[i].Clear();
                         BMSSOC[i].Clear();
+                        ChargeVoltageSOC[i].Clear();
+                        BMSActualSOC[i].Clear();
                         ChargeGeneratorCapacity[i].Clear();
                         CalculateCapacityEverySecond[i].Clear();
 
@@ -571,15 +576,15 @@ namespace BranoVio
                                         PClassEMS.emsDataStruct[i].TotalVoltageAccurcyMax = (ValueTemp > PClassEMS.emsDataStruct[i].TotalVoltageAccurcyMax) ? ValueTemp : PClassEMS.emsDataStruct[i].TotalVoltageAccurcyMax;
                                         PClassEMS.emsDataStruct[i].TotalVoltageAccurcyMin = (ValueTemp < PClassEMS.emsDataStruct[i].TotalVoltageAccurcyMin) ? ValueTemp : PClassEMS.emsDataStruct[i].TotalVoltageAccurcyMin;
 
-                                        if (BMSSOC[i][j] > 90)
+                                        if (ChargeVoltageSOC[i][j] > 90)
                                         {
                                             PClassEMS.emsDataStruct[i].VoltageAccuracyInterval_1 = (ValueTemp > PClassEMS.emsDataStruct[i].VoltageAccuracyInterval_1) ? ValueTemp : PClassEMS.emsDataStruct[i].VoltageAccuracyInterval_1;
                                         }
-                                        if ((BMSSOC[i][j] > 30) && (BMSSOC[i][j] <= 90))
+                                        if ((ChargeVoltageSOC[i][j] > 30) && (ChargeVoltageSOC[i][j] <= 90))
                                         {
                                             PClassEMS.emsDataStruct[i].VoltageAccuracyInterval_2 = (ValueTemp > PClassEMS.emsDataStruct[i].VoltageAccuracyInterval_2) ? ValueTemp : PClassEMS.emsDataStruct[i].VoltageAccuracyInterval_2;
                                         }
-                                        if (BMSSOC[i][j] <= 30)
+                                        if (ChargeVoltageSOC[i][j] <= 30)
                                         {
                                             PClassEMS.emsDataStruct[i].VoltageAccuracyInterval_3 = (ValueTemp > PClassEMS.emsDataStruct[i].VoltageAccuracyInterval_3) ? ValueTemp : PClassEMS.emsDataStruct[i].VoltageAccuracyInterval_3;
                                         }
@@ -728,6 +733,7 @@ namespace BranoVio
                         {
                             ChargeGeneratorVoltage[i].Add(PClassEMS.emsDataStruct[i].ChargeGeneratorVoltage);
                             ChargeBMSVoltage[i].Add(PClassEMS.emsDataStruct[i].BatteryChargeMeasuredVoltage);
+                            ChargeVoltageSOC[i].Add(PClassEMS.emsDataStruct[i].CurrentSOC);
 
                             ValueTemp = -1 * Math.Abs(PClassEMS.emsDataStruct[i].ChargeGeneratorCurrent + PClassEMS.emsDataStruct[i].BatteryChargeMeasuredCurrent) / PClassEMS.emsDataStruct[i].ChargeGeneratorCurrent * 100;
                             if (ValueTemp < 10)

@@ -526,8 +526,7 @@ namespace BranoVio
         /// <summary>
         /// Counts into iec61850ConnectAALL the bytes at positions 4, 10, 16, … of the current
         /// slot's receive buffer that are below 162, but only when TcpI1 is at least SReceiveTime
-        /// seconds after now. TimeSpan.Seconds is only the seconds component (0..59), not the
-        /// total.
+        /// seconds before now.
         /// </summary>
         public static void Recvive()
         {
@@ -545,7 +544,7 @@ namespace BranoVio
                     if (sub % 6 == 4)
                     {
                         if ((cDataTemp < 162)
-                            && (TcpI1 - timeSend).Seconds >= Convert.ToInt16(PClassAll.SReceiveTime))//判断发送时间
+                            && (timeSend - TcpI1).TotalSeconds >= Convert.ToInt16(PClassAll.SReceiveTime))//判断发送时间
                         {
                             PClassAll.iec61850ConnectAALL++;
                         }
