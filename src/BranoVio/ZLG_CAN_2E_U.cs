@@ -134,9 +134,9 @@ namespace BranoVio
                 // ignored.
                 zlgCanDllU.VCI_CloseDevice(m_set.DevType, m_set.DevIndex);
 
-                // Open succeeds on any nonzero result, unlike the other calls, which are compared
-                // with STATUS_OK.
-                if (zlgCanDllU.VCI_OpenDevice(m_set.DevType, m_set.DevIndex, 0) != 0)
+                // Open succeeds on STATUS_OK only, like the other calls. A missing adapter returns
+                // 0xFFFFFFFF.
+                if (zlgCanDllU.VCI_OpenDevice(m_set.DevType, m_set.DevIndex, 0) == STATUS_OK)
                 {
                     m_bPortOpen = true;
                     return 1;
@@ -149,7 +149,7 @@ namespace BranoVio
             }
             else
             {
-                if (zlgCanDllU.VCI_OpenDevice(m_set.DevType, m_set.DevIndex, 0) != 0)
+                if (zlgCanDllU.VCI_OpenDevice(m_set.DevType, m_set.DevIndex, 0) == STATUS_OK)
                 {
                     m_bPortOpen = true;
                     return 1;
@@ -382,14 +382,14 @@ namespace BranoVio
                         rbuf[i].Data[j] = sobj.Data[j];
                     // The bd handler runs before bc for every frame, and both get the same 8-byte
                     // Data array. Bytes past can_dlc stay zero.
-                    if (bd != null) bd(rbuf[i].ID, rbuf[i].Data, CanIndex);
+                    bd?.Invoke(rbuf[i].ID, rbuf[i].Data, CanIndex);
                     if (bc != null)
                     {
                         // Waits up to 200 ms on ISOTP_Class.manual before each frame goes to the
                         // bc handler. The WaitOne result is ignored, so the frame is still
                         // delivered after a timeout.
                         ISOTP_Class.manual.WaitOne(200);
-                        bc(rbuf[i].ID, rbuf[i].Data);
+                        bc?.Invoke(rbuf[i].ID, rbuf[i].Data);
                     }
                 }
             }
