@@ -368,10 +368,10 @@ namespace BranoVio
         /// </summary>
         public static string[,] BatteryStateRowCountTitle = new string[,] { { "系统母线总电压", "System_busbar_V", "V", "hex", "mul", "0.01" }, { "电池簇最大电压", "Pack_max_V", "V", "hex", "mul", "0.01" }, { "电池簇最小电压", "Pack_minV", "V", "hex", "mul", "0.01" }, { "电池簇平均电压", "Pack_average_V", "V", "hex", "mul", "0.01" }, { "电池簇最大压差", "Pack_max_V_diff", "V", "hex", "mul", "0.01" }, { "电池簇最大温度", "Pack_max_T", "℃", "hex", "mul", "0.01" }, { "电池簇最小温度", "Pack_min_T", "℃", "hex", "mul", "0.01" }, { "电池簇平均温度", "Pack_average_T", "℃", "hex", "mul", "0.01" }, { "电池簇最大温差", "Pack_max_T_diff", "℃", "hex", "mul", "0.01" }, { "系统电流", "current_A", "A", "cal", "100-x", "0.01" }, { "SOC", "SOC", "%", "hex", "mul", "0.01" } };
         //UPS_GeneralState
-        public static int UPSGeneralStateRowCount = 25;
+        public static int UPSGeneralStateRowCount = 22;
         public static string[,] UPSGeneralStateRowCountTitle = new string[,] { { "统计数据生命周期", "Life", "d", "dec", "0~7d", "1" }, { "系统状态", "UPSState", "", "Case", "0|关机;1|放电;2|充放;3|充电", "" }, { "系统电流", "current_A", "A", "cal", "100-x", "0.01" }, { "系统母线总电压", "Sys_total_V", "V", "hex", "mul", "0.01" }, { "系统备电时长", "reserve_time", "min", "hex", "mul", "0.1" }, { "电池簇最大电压", "Pack_max_V", "V", "hex", "mul", "0.01" }, { "电池簇最小电压", "Pack_min_V", "V", "hex", "mul", "0.01" }, { "电池簇平均电压", "Pack_average_V", "V", "hex", "mul", "0.01" }, { "电池簇最大压差", "Pack_max_V_diff", "V", "hex", "mul", "0.01" }, { "电池簇最大温度", "Pack_max_T", "℃", "hex", "mul", "0.01" }, { "电池簇最小温度", "Pack_min_T", "℃", "hex", "mul", "0.01" }, { "电池簇平均温度", "Pack_average_T", "℃", "hex", "mul", "0.01" }, { "电池簇最大温差", "Pack_max_T_diff", "℃", "hex", "mul", "0.01" }, { "SOC", "SOC", "%", "hex", "mul", "0.01" }, { "均衡工作状态", "Balance_state", "", "BIT", "0|关闭;1|开启", "" }, { "压差过高故障", "Alarm_V_diff", "", "Case", "0|正常;1|等级1告警;2|等级2告警;3|等级2告警", "" }, { "压差持续过高时长", "V_diff_time", "s", "hex", "span", "1" }, { "均衡器通信失效", "Balance_CAN_error", "", "Case", ";0|正常 \t;1|告警", "" }, { "上位机离线", "Host_offline", "", "Case", "0|正常;1|告警", "" }, { "告警复位", "Alarm_recover", "", "Case", "0|被动复位;1|无效;2|无效;3|主动复位", "" }, { "模拟小测试", "Test_result", "", "Case", "0|未开始;1|测试中;2|成功;3|失败", "" }, { "下次模拟小测试时长", "Next_test_time", "d", "dec", "span", "1" } };
         //UPS_AlarmState
-        public static int UPSAlarmStateRowCount = 7;
+        public static int UPSAlarmStateRowCount = 8;
         public static string[,] UPSAlarmStateRowCountTitle = new string[,] { { "簇端电压过高", "Alarm_Battery_pack_V_over", "", "Case", "0|正常;1|告警", "" }, { "簇端电压过低", "Alarm_Battery_pack_V_lower", "", "Case", "0|正常;1|告警", "" }, { "簇端充电电流过高", "Alarm_Battery_pack_CC_over", "", "Case", "0|正常;1|告警", "" }, { "簇端放电电流过高", "Alarm_Battery_pack_DC_over", "", "Case", "0|正常;1|告警", "" }, { "簇端充电温度过低", "Alarm_Battery_pack_CT_lower", "", "Case", "0|正常;1|告警", "" }, { "簇端充电温度过高", "Alarm_Battery_pack_CT_over", "", "Case", "0|正常;1|告警", "" }, { "簇端放电温度过低", "Alarm_Battery_pack_DT_lower", "", "Case", "0|正常;1|告警", "" }, { "簇端放电温度过高", "Alarm_Battery_pack_DT_over", "", "Case", "0|正常;1|告警", "" } };
         //UPS_DetailState
         public static int UPSDetailStateRowCount = 9;
@@ -386,10 +386,9 @@ namespace BranoVio
         public static string[,] WarnrowTitle_Level = new string[,] { { "MBMU2级", "MBMU4级", "MBMU6级", "MBMU9级", "MBMU11级", "MBMU14级", "MBMU15级", "MBMU17级", "MBMU18级", "MBMU19级", "MBMU20级", "MBMU21级", "MBMU22级", "MBMU23级", "SBMU1级", "SBMU2级", "SBMU4级", "SBMU6级", "SBMU7级", "SBMU9级", "SBMU10级", "SBMU11级", "SBMU12级", "SBMU13级" } };
         public static string[,] WarnrowTitle_Nlevel = new string[,] { { "MBMU1级", "MBMU3级", "MBMU5级", "MBMU7级", "MBMU8级", "MBMU12级", "MBMU13级", "MBMU16级", "SBMU3级", "SBMU5级", "SBMU8级" } };
         /// <summary>
-        /// These counts must match the column counts of the level tables above. WarnrowTitle_Level
-        /// has 24 entries, while this value is 23.
+        /// These counts must match the column counts of the level tables above.
         /// </summary>
-        public static int WarnrowCount_L = 23;
+        public static int WarnrowCount_L = 24;
         public static int WarnrowCount_NL = 11;
 
 

@@ -267,9 +267,9 @@ namespace BranoVio
                 SQLiteCommand cmd = new SQLiteCommand(ProduceName, conn);
                 cmd.CommandType = CommandType.Text;
                 SQLiteParameter[] Par = GetParameter(cmd);
-                for (int i = 0; i < Par.Length; i++)
+                for (int i = 0; i < ParameterStr.Length; i++)
                 {
-                    cmd.Parameters[i].Value = ParameterStr[i];
+                    cmd.Parameters.AddWithValue(null, ParameterStr[i]);
                 }
                 cmd.ExecuteNonQuery();
                 SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
@@ -310,9 +310,9 @@ namespace BranoVio
                 cmd.CommandTimeout = 1000;
                 cmd.CommandType = CommandType.Text;
                 SQLiteParameter[] Par = GetParameter(cmd);
-                for (int i = 0; i < Par.Length; i++)
+                for (int i = 0; i < ParameterStr.Length; i++)
                 {
-                    Par[i].Value = ParameterStr[i];
+                    cmd.Parameters.AddWithValue(null, ParameterStr[i]);
                 }
                 cmd.ExecuteNonQuery();
             }
@@ -341,9 +341,9 @@ namespace BranoVio
                 cmd.CommandTimeout = 1000;
                 cmd.CommandType = CommandType.Text;
                 SQLiteParameter[] Par = GetParameter(cmd);
-                for (int i = 0; i < Par.Length; i++)
+                for (int i = 0; i < ParameterStr.Length; i++)
                 {
-                    Par[i].Value = ParameterStr[i];
+                    cmd.Parameters.AddWithValue(null, ParameterStr[i]);
                 }
                 cmd.ExecuteNonQuery();
             }

@@ -828,9 +828,7 @@ namespace BranoVio
                                     DevExpressFormDeviceParameters.SBMUCfgData[SA_SBMU].Over_DeltTcell2 = PClassAll.getIntegerSoneBits(Data64Bits, 8, 8) - 50d;
                                     DevExpressFormDeviceParameters.SBMUCfgData[SA_SBMU].Over_DeltTcell3 = PClassAll.getIntegerSoneBits(Data64Bits, 16, 8) - 50d;
                                     DevExpressFormDeviceParameters.SBMUCfgData[SA_SBMU].Over_DDeltTcell = PClassAll.getIntegerSoneBits(Data64Bits, 24, 8) - 50d;
-                                    // The second assignment overwrites the first, so only the
-                                    // single bit at position 32 survives.
-                                    DevExpressFormDeviceParameters.SBMUCfgData[SA_SBMU].Over_DDeltTcell = PClassAll.getIntegerSoneBits(Data64Bits, 32, 1);
+                                    DevExpressFormDeviceParameters.SBMUCfgData[SA_SBMU].EnableHeatFunc = PClassAll.getIntegerSoneBits(Data64Bits, 32, 1);
                                 }
                                 if ((PS == 0x1014EE) && (SA_SBMU >= 0) && (SA_SBMU < PClassMCAN.SbmuNum))
                                 {
@@ -2523,6 +2521,7 @@ namespace BranoVio
                 DataBase.OpenDBConnect(PClassAll.source_Config_Address + PClassAll.DataBase_BlankDetailData);
                 StringBuilder FrameSql = new StringBuilder("SELECT count(*) from sqlite_master where name='" + tableName +
                                                            "'");
+                DataBase.sql = FrameSql.ToString();
                 DataTable dt = DataBase.SelectDB();
                 int ret = int.Parse(dt.Rows[0][0].ToString());
                 DataBase.CloseDBConnect();
