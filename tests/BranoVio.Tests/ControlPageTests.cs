@@ -49,6 +49,7 @@ namespace BranoVio.Tests
 
         public void Dispose()
         {
+            PClassAll.Language = 0;
             dialogs.Dispose();
             host.Dispose();
             can.Dispose();
